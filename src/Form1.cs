@@ -69,6 +69,9 @@ namespace ACCESS_TEST
             //stop the server if it's running
             if (udpServer != null)
                 udpServer.StopServer();
+
+            //stop the TCP Online server if it's running
+            form2.StopServer();
         }
         //-----------------------------------------------------------------------
 

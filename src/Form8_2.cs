@@ -292,7 +292,6 @@ namespace ACCESS_TEST {
         private TextBox mth10TextBox;
         private Label mth10Label;
         private Form1 form1 = null;
-        private IContainer components = null;
 
         public Form8() {
             InitializeComponent();
