@@ -1,0 +1,41 @@
+using System.Windows.Forms;
+using Xunit;
+
+namespace ACCESS_TEST.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void StartBuildsTheMainWindowWithEveryDialog()
+        {
+            Ui.Run(() =>
+            {
+                Form1 form1 = new Form1();
+                form1.Show();
+                Assert.Equal("ACCESS TEST", form1.Text);
+                Assert.Contains("credit_display_multiplier", Ui.Get<RichTextBox>(form1, "commentRichTextBox").Text);
+                string[] titles = { "TCP Online", "Discoverer2", "Reader Settings", "Level Settings", "Isolated-Optic Input Settings", "Id Settings",
+                    "Group Settings", "Logs", "IO Control", "LCD Control" };
+                for (int n = 2; n <= 11; n++)
+                {
+                    Form dialog = Ui.Get<Form>(form1, "form" + n);
+                    Assert.NotNull(dialog);
+                    if (titles[n - 2] != null)
+                        Assert.Equal(titles[n - 2], dialog.Text);
+                }
+                Assert.NotEmpty(Ui.Get<RichTextBox>(Ui.Get<Form>(form1, "form6"), "commentRichTextBox").Text);
+                Assert.NotEmpty(Ui.Get<RichTextBox>(Ui.Get<Form>(form1, "form8"), "commentRichTextBox").Text);
+                form1.Close();
+            });
+        }
+
+        [Fact]
+        public void ConnectWithNoPanelSaysConnectionError()
+        {
+            Form1 form1 = Ui.NewForm1();
+            Assert.Equal(new[] { "Connection error!" }, Ui.Click(form1, "connectButton"));
+            Assert.Equal("Connect", Ui.Text(form1, "connectButton"));
+            Ui.Run(() => form1.Close());
+        }
+    }
+}
