@@ -1,3 +1,4 @@
+using System.Net.Sockets;
 using System.Windows.Forms;
 using Xunit;
 
@@ -36,6 +37,31 @@ namespace ACCESS_TEST.Tests
             Assert.Equal(new[] { "Connection error!" }, Ui.Click(form1, "connectButton"));
             Assert.Equal("Connect", Ui.Text(form1, "connectButton"));
             Ui.Run(() => form1.Close());
+        }
+
+        [Fact]
+        public void TcpOnlineStartAcceptsAPanelAndStopEndsTheServer()
+        {
+            Form1 form1 = Ui.NewForm1();
+            try
+            {
+                Form form2 = Ui.Dialog(form1, "form2");
+                Ui.Click(form2, "startButton");
+                Assert.Equal("Stop", Ui.Text(form2, "startButton"));
+                Assert.True(Ui.WaitUntil(() => Ui.Text(form2, "logRichTextBox").Contains("TCP Server is started... address:0.0.0.0, port:9782")));
+                using (TcpClient panel = new TcpClient())
+                {
+                    panel.Connect("127.0.0.1", TCPServer.DEFAULT_PORT);
+                    Assert.True(Ui.WaitUntil(() => Ui.Text(form2, "logRichTextBox").Contains("Client connected. 127.0.0.1:")));
+                }
+                Ui.Click(form2, "startButton");
+                Assert.True(Ui.WaitUntil(() => Ui.Text(form2, "logRichTextBox").Contains("TCP Server is stopped.")));
+                Assert.Throws<SocketException>(() => new TcpClient().Connect("127.0.0.1", TCPServer.DEFAULT_PORT));
+            }
+            finally
+            {
+                Ui.Run(() => form1.Close());
+            }
         }
     }
 }
