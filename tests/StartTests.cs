@@ -1,3 +1,6 @@
+using System;
+using System.IO;
+using System.Linq;
 using System.Net.Sockets;
 using System.Windows.Forms;
 using Xunit;
@@ -43,12 +46,14 @@ namespace ACCESS_TEST.Tests
         public void TcpOnlineStartAcceptsAPanelAndStopEndsTheServer()
         {
             Form1 form1 = Ui.NewForm1();
+            int started = StartedLinesInLogs();
             try
             {
                 Form form2 = Ui.Dialog(form1, "form2");
                 Ui.Click(form2, "startButton");
                 Assert.Equal("Stop", Ui.Text(form2, "startButton"));
                 Assert.True(Ui.WaitUntil(() => Ui.Text(form2, "logRichTextBox").Contains("TCP Server is started... address:0.0.0.0, port:9782")));
+                Assert.Equal(started + 1, StartedLinesInLogs());
                 using (TcpClient panel = new TcpClient())
                 {
                     panel.Connect("127.0.0.1", TCPServer.DEFAULT_PORT);
@@ -62,6 +67,13 @@ namespace ACCESS_TEST.Tests
             {
                 Ui.Run(() => form1.Close());
             }
+        }
+
+        static int StartedLinesInLogs()
+        {
+            string logs = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Logs");
+            return !Directory.Exists(logs) ? 0 : Directory.GetFiles(logs).SelectMany(File.ReadAllLines)
+                .Count(l => l.EndsWith("TCP Server is started... address:0.0.0.0, port:9782"));
         }
     }
 }
