@@ -673,14 +673,15 @@ namespace ACCESS_TEST
                         string masterCard = string.Empty;
                         if (getHexDataCheckBoxChecked())
                         {
-                            // In hex mode the five card bytes are printed from offset 37 down to
-                            // 33, two hex digits each, so the output is always 10 characters.
+                            // In hex mode the five card bytes are printed from offset 33 up to
+                            // 37, most significant first as the set handler sends them, two hex
+                            // digits each, so the output is always 10 characters.
                             byte[] temp = new byte[5];
-                            temp[0] = out_buffer[37];
-                            temp[1] = out_buffer[36];
+                            temp[0] = out_buffer[33];
+                            temp[1] = out_buffer[34];
                             temp[2] = out_buffer[35];
-                            temp[3] = out_buffer[34];
-                            temp[4] = out_buffer[33];
+                            temp[3] = out_buffer[36];
+                            temp[4] = out_buffer[37];
                             masterCard = BitConverter.ToString(temp).Replace("-", "");
                         }
                         else

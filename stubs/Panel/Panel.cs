@@ -83,6 +83,7 @@ namespace Panel
                 entry = new Entry { Counter = NextCounter++, Ext = ext };
                 Logs.Add(entry);
                 Latest = entry;
+                CountLevel(reader);
             }
             Print("event card " + data + " reader " + reader + " log " + entry.Counter);
             OnEvent(entry);
