@@ -71,20 +71,25 @@ namespace ACCESS_TEST
                 // A new row is numbered by the row count before the add, so numbers run 0, 1, 2 in
                 // arrival order.
                 column[0] = discoverer2DataGridView.Rows.Count.ToString();
-                this.discoverer2DataGridView.Rows.Add(column);
+                // The row is filled before it is added: Mono's Rows.Add(values) selects the new
+                // row before it fills its cells, and the selection handler then reads null values.
+                DataGridViewRow row = new DataGridViewRow();
+                row.CreateCells(this.discoverer2DataGridView, column);
+                this.discoverer2DataGridView.Rows.Add(row);
             }
         }
 
         /// <summary>
-        /// Device replies may arrive off the UI thread; grid changes are marshalled to the grid's
-        /// own thread before rows are touched.
+        /// Device replies may arrive off the UI thread; grid changes are marshalled to the UI thread
+        /// through the main window before rows are touched (the grid has no handle, so no thread to
+        /// ask, while this dialog is closed or still opening).
         /// </summary>
         public void AddUpdateGrid(String[] column)
         {
             //Is this control on a different thread compared to the one this method was called on?
-            if (this.discoverer2DataGridView.InvokeRequired)
+            if (this.form1.InvokeRequired)
             {
-                this.discoverer2DataGridView.Invoke((MethodInvoker)delegate
+                this.form1.Invoke((MethodInvoker)delegate
                 {
                     AddUpdateRow(column);
                 });

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Configuration;
 using System.IO.Ports;
 using System.Net;
 using System.Net.Sockets;
@@ -25,6 +26,10 @@ namespace ACCESS_TEST
         private IPEndPoint ipNport = null;
         private UdpClient udpClient = null;
         public static int DEFAULT_PORT = 9781;
+        // Where broadcasts go: the appSettings entry BroadcastAddress of the program's config,
+        // IPAddress.Broadcast (255.255.255.255) when it is unset.
+        private static IPAddress broadcastAddress = string.IsNullOrEmpty(ConfigurationManager.AppSettings["BroadcastAddress"]) ?
+            IPAddress.Broadcast : IPAddress.Parse(ConfigurationManager.AppSettings["BroadcastAddress"]);
         private bool stopServer = true;
         private Thread serverThread = null;
 
@@ -197,7 +202,7 @@ namespace ACCESS_TEST
 
                 queueMsg.action = MessageAction.NoAction;
 
-                queueMsg.ipAddress = IPAddress.Broadcast;
+                queueMsg.ipAddress = broadcastAddress;
 
                 queueMsg.buffer = new byte[6];
 
@@ -234,7 +239,7 @@ namespace ACCESS_TEST
 
                 queueMsg.action = MessageAction.NoAction;
 
-                queueMsg.ipAddress = IPAddress.Broadcast;
+                queueMsg.ipAddress = broadcastAddress;
 
                 queueMsg.buffer = new byte[7];
 
@@ -275,7 +280,7 @@ namespace ACCESS_TEST
 
             if (allPanels)
             {
-                queueMsg.ipAddress = IPAddress.Broadcast;
+                queueMsg.ipAddress = broadcastAddress;
             }
             else
             {
@@ -317,7 +322,7 @@ namespace ACCESS_TEST
 
             if (allPanels)
             {
-                queueMsg.ipAddress = IPAddress.Broadcast;
+                queueMsg.ipAddress = broadcastAddress;
             }
             else
             {
@@ -360,7 +365,7 @@ namespace ACCESS_TEST
 
             if (allPanels)
             {
-                queueMsg.ipAddress = IPAddress.Broadcast;
+                queueMsg.ipAddress = broadcastAddress;
             }
             else
             {
@@ -401,7 +406,7 @@ namespace ACCESS_TEST
 
                 queueMsg.action = MessageAction.NoAction;
 
-                queueMsg.ipAddress = IPAddress.Broadcast;
+                queueMsg.ipAddress = broadcastAddress;
 
                 // The frame is 51 bytes: header, 4-byte key at 6, current MAC at 10, new MAC at
                 // 16, a 16-byte zero-padded name at 22, IP at 38, mask at 42, gateway at 46 and
@@ -493,7 +498,7 @@ namespace ACCESS_TEST
 
             queueMsg.action = MessageAction.NoAction;
 
-            queueMsg.ipAddress = IPAddress.Broadcast;
+            queueMsg.ipAddress = broadcastAddress;
 
             // The 17-byte frame is the header, the key at 6, the MAC at 10 and the reset-memory
             // byte at 16. It is always broadcast, so the panel is chosen by key and MAC rather
@@ -546,11 +551,11 @@ namespace ACCESS_TEST
 
                 // This first assignment is always replaced by the branch below. The loop runs
                 // exactly once.
-                queueMsg.ipAddress = IPAddress.Broadcast;
+                queueMsg.ipAddress = broadcastAddress;
 
                 if (allPanels)
                 {
-                    queueMsg.ipAddress = IPAddress.Broadcast;
+                    queueMsg.ipAddress = broadcastAddress;
                 }
                 else
                 {
