@@ -37,6 +37,13 @@ namespace ACCESS_TEST.Tests
             thread.Start();
             ready.WaitOne();
             host = form;
+            // The message loop ends before the runner unloads the tests' domain, which would
+            // otherwise abort the thread in the middle of a paint.
+            AppDomain.CurrentDomain.DomainUnload += (s, e) =>
+            {
+                host.Invoke((MethodInvoker)Application.ExitThread);
+                thread.Join(5000);
+            };
         }
 
         public static T Run<T>(Func<T> f)
