@@ -198,7 +198,7 @@ namespace ACCESS_TEST.Tests
         }
 
         [Fact]
-        public void Form3SetChangesTheNameAndIdToMacTheMacAndTheReplyUpdatesTheRow()
+        public void Form3SetChangesTheNameAndIdToMacTheMacAndTheReplyUpdatesTheRowAndResetWith0FromTheRowIsAccepted()
         {
             using (PanelProcess panel = new PanelProcess())
             {
@@ -217,6 +217,10 @@ namespace ACCESS_TEST.Tests
                     Assert.Equal(new[] { "MAC adres is changed, plase restart device (Press Reset button and type 0)!" }, Ui.Click(form3, "setButton"));
                     Assert.NotNull(panel.WaitFor("udp 0x42 set from 127.0.0.1: mac 00-04-A3-01-11-70, name LOBBY"));
                     Assert.True(Ui.WaitUntil(() => Row(form3, "LOBBY")[2] == "00-04-A3-01-11-70"));
+
+                    // As the message asks: the row's labels still hold the MAC the panel runs with.
+                    Assert.Empty(ClickWithInput(form3, "resetButton", "0"));
+                    Assert.NotNull(panel.WaitFor("udp 0x44 reset from 127.0.0.1, memory 0, logs 0, matched running mac " + Mac + ", runs with mac 00-04-A3-01-11-70"));
                 }
                 finally
                 {

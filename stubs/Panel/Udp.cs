@@ -13,9 +13,11 @@ namespace Panel
         public const int UdpPort = 9781;
 
         /// <summary>Network settings that Discover and Discover2 report and Set (0x42) changes;
-        /// Key and Mac pick the panel for Set and Reset (0x44).</summary>
+        /// Key and Mac pick the panel for Set and Reset (0x44). Mac is the one the panel runs
+        /// with; a Set stores its new MAC in StoredMac, which the next reset makes the running one.</summary>
         public uint Key;
         public byte[] Mac = { 0x00, 0x04, 0xA3, 0x12, 0x34, 0x56 };
+        public byte[] StoredMac;
         public string NetName;
         public IPAddress NetIp, NetMask, NetGateway;
         public byte Dhcp;
@@ -105,26 +107,28 @@ namespace Panel
                         f16[8] = (byte)(Inputs >> 8); f16[9] = (byte)Inputs;
                         return f16;
                     case 0x42:
-                        if (!KeyAndMac(d))
+                        string matched = KeyAndMac(d);
+                        if (matched == null)
                         {
                             Print("udp 0x42 set from " + from.Address + ": key or mac does not match");
                             return null;
                         }
-                        Array.Copy(d, 16, Mac, 0, 6);
+                        StoredMac = Sub(d, 16, 6);
                         NetName = Encoding.ASCII.GetString(d, 22, 16).TrimEnd('\0');
                         NetIp = new IPAddress(Sub(d, 38, 4));
                         NetMask = new IPAddress(Sub(d, 42, 4));
                         NetGateway = new IPAddress(Sub(d, 46, 4));
                         Dhcp = d[50];
-                        Print("udp 0x42 set from " + from.Address + ": mac " + BitConverter.ToString(Mac) + ", name " + NetName
-                            + ", ip " + NetIp + ", mask " + NetMask + ", gateway " + NetGateway + ", dhcp " + Dhcp);
+                        Print("udp 0x42 set from " + from.Address + ": mac " + BitConverter.ToString(StoredMac) + ", name " + NetName
+                            + ", ip " + NetIp + ", mask " + NetMask + ", gateway " + NetGateway + ", dhcp " + Dhcp + ", matched " + matched);
                         return Discover2Reply();
                     case 0x13:
                         Reset("udp 0x13 reset from " + from.Address, d[6]);
                         return null;
                     case 0x44:
-                        if (KeyAndMac(d))
-                            Reset("udp 0x44 reset from " + from.Address, d[16]);
+                        string match = KeyAndMac(d);
+                        if (match != null)
+                            Reset("udp 0x44 reset from " + from.Address, d[16], ", matched " + match);
                         else
                             Print("udp 0x44 reset from " + from.Address + ": key or mac does not match");
                         return null;
@@ -142,7 +146,7 @@ namespace Panel
         {
             byte[] f = Frame(0x43, 45);
             Array.Copy(BitConverter.GetBytes(Key), 0, f, 6, 4);
-            Array.Copy(Mac, 0, f, 10, 6);
+            Array.Copy(StoredMac ?? Mac, 0, f, 10, 6);
             PutName(f, 16);
             Array.Copy(NetIp.GetAddressBytes(), 0, f, 32, 4);
             Array.Copy(NetMask.GetAddressBytes(), 0, f, 36, 4);
@@ -158,15 +162,27 @@ namespace Panel
             Array.Copy(name, 0, f, at, Math.Min(name.Length, 16));
         }
 
-        /// <summary>Key at 6 and current MAC at 10 are the panel's (0x42, 0x44).</summary>
-        bool KeyAndMac(byte[] d)
+        /// <summary>Key at 6 is the panel's and the MAC at 10 is the one it runs with or the one
+        /// a Set stored (0x42, 0x44): says which MAC matched, or null.</summary>
+        string KeyAndMac(byte[] d)
         {
-            return BitConverter.ToUInt32(d, 6) == Key && BitConverter.ToString(d, 10, 6) == BitConverter.ToString(Mac);
+            if (BitConverter.ToUInt32(d, 6) != Key)
+                return null;
+            string mac = BitConverter.ToString(d, 10, 6);
+            if (mac == BitConverter.ToString(Mac))
+                return "running mac " + mac;
+            if (StoredMac != null && mac == BitConverter.ToString(StoredMac))
+                return "stored mac " + mac;
+            return null;
         }
 
-        /// <summary>A reset: memory 1 deletes the logs, 2 also restores the factory network settings.</summary>
-        void Reset(string line, byte memory)
+        /// <summary>A reset: the stored MAC becomes the running one; memory 1 deletes the logs,
+        /// 2 also restores the factory network settings.</summary>
+        void Reset(string line, byte memory, string matched = "")
         {
+            if (StoredMac != null)
+                Mac = StoredMac;
+            StoredMac = null;
             if (memory == 1 || memory == 2)
             {
                 Logs.Clear();
@@ -174,7 +190,7 @@ namespace Panel
             }
             if (memory == 2)
                 NetDefaults();
-            Print(line + ", memory " + memory + ", logs " + Logs.Count);
+            Print(line + ", memory " + memory + ", logs " + Logs.Count + matched + ", runs with mac " + BitConverter.ToString(Mac));
         }
 
         static byte[] Sub(byte[] d, int at, int length)
