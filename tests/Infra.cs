@@ -25,17 +25,29 @@ namespace ACCESS_TEST.Tests
         {
             ManualResetEvent ready = new ManualResetEvent(false);
             Form form = null;
+            Exception failed = null;
             Thread thread = new Thread(() =>
             {
-                form = new Form();
-                IntPtr handle = form.Handle;
+                try
+                {
+                    form = new Form();
+                    IntPtr handle = form.Handle;
+                }
+                catch (Exception e)
+                {
+                    failed = e;
+                }
                 ready.Set();
-                Application.Run();
+                if (failed == null)
+                    Application.Run();
             });
             thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             ready.WaitOne();
+            // Without a display every test fails at once instead of waiting forever.
+            if (failed != null)
+                throw failed;
             host = form;
             // The message loop ends before the runner unloads the tests' domain, which would
             // otherwise abort the thread in the middle of a paint.
