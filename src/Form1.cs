@@ -61,8 +61,8 @@ namespace ACCESS_TEST
             if (tcpClient != null)
             {
                 // The stream is closed before the client. GetStream throws if the socket is not
-                // connected, for example after a failed connect that still left tcpClient set.
-                tcpClient.GetStream().Close();
+                // connected, for example after the panel dropped the link, so it is skipped then.
+                if (tcpClient.Connected) tcpClient.GetStream().Close();
                 tcpClient.Close();
             }
 
@@ -139,7 +139,7 @@ namespace ACCESS_TEST
             {
                 if (tcpClient != null)
                 {
-                    tcpClient.GetStream().Close();
+                    if (tcpClient.Connected) tcpClient.GetStream().Close();
                     tcpClient.Close();
                     tcpClient = null;
                 }
@@ -147,15 +147,13 @@ namespace ACCESS_TEST
             }
             else //not connected > connect
             {
-                //get ip and port
-                IPAddress ip = IPAddress.Parse(panelIpTextBox.Text);
-                // Convert.ToInt32 and IPAddress.Parse run before the try block, so invalid text in
-                // these boxes throws instead of showing "Connection error!".
-                int port = Convert.ToInt32(tcpPortTextBox.Text);
-
                 try
                 {
                     tcpClient = new TcpClient();
+
+                    //get ip and port; invalid text in these boxes shows "Connection error!"
+                    IPAddress ip = IPAddress.Parse(panelIpTextBox.Text);
+                    int port = Convert.ToInt32(tcpPortTextBox.Text);
 
                     //timeout
                     var result = tcpClient.BeginConnect(ip, port, null, null);
@@ -279,10 +277,9 @@ namespace ACCESS_TEST
                 return;
 
             DateTime date;
-            // TryParse follows the current culture's date order. The mask 00/00/00 00:00:00 and
-            // nowButton_Click both fill in dd/MM/yy, so the day and month end up in the right
-            // place only where the culture reads day first.
-            bool result = DateTime.TryParse(timeMaskedTextBox.Text, out date);
+            // The mask 00/00/00 00:00:00 and nowButton_Click both fill in dd/MM/yy, whatever the
+            // culture's date order; '/' and ':' are the mask culture's separators.
+            bool result = DateTime.TryParseExact(timeMaskedTextBox.Text, "dd/MM/yy HH:mm:ss", timeMaskedTextBox.Culture, System.Globalization.DateTimeStyles.None, out date);
             if (result == false)
             {
                 MessageBox.Show("Please Enter A Valid DateTime!");
@@ -1087,10 +1084,9 @@ namespace ACCESS_TEST
                     if (out_buffer[4] == 0x30 && out_buffer[5] == 20 && ret >= out_buffer[5])
                     {
                         string deviceName_Id = string.Empty;
-                        // The name is read from the 16 bytes at 8..23 of a frame whose length byte
-                        // says 20. The 64-byte buffer keeps these reads in range whatever was
-                        // received.
-                        for (int i = 0; i < 16; i++)
+                        // The name is read from the 12 bytes at 8..19 of a frame whose length byte
+                        // says 20, as the set handler writes it.
+                        for (int i = 0; i < 12; i++)
                         {
                             char c = (char)out_buffer[8 + i];
                             if (c == 0) c = ' ';
@@ -1303,9 +1299,10 @@ namespace ACCESS_TEST
                 return;
 
             // The prompt offers 0, 1 or 2. An empty string is also what InputBox returns on
-            // Cancel, so Cancel ends here with the message.
+            // Cancel, so Cancel ends here with the message, as does text that is not a number.
             string input = Microsoft.VisualBasic.Interaction.InputBox("Memory Reset (0: False, 1: True, 2: Full reset)", "Reset with erasing memory", "0");
-            if (string.IsNullOrEmpty(input))
+            int memoryReset;
+            if (!int.TryParse(input, out memoryReset))
             {
                 MessageBox.Show("Please enter a number(0, 1, 2)!");
                 return;
@@ -1313,7 +1310,7 @@ namespace ACCESS_TEST
 
             // With allPanelsCheckBox set the reset goes to every panel. Otherwise it goes only to
             // the address in panelIpTextBox.
-            udpServer.Reset(allPanelsCheckBox.Checked, panelIpTextBox.Text, Convert.ToInt32(input));
+            udpServer.Reset(allPanelsCheckBox.Checked, panelIpTextBox.Text, memoryReset);
         }
         //-----------------------------------------------------------------------
         private void getLogButton_Click(object sender, EventArgs e)

@@ -119,8 +119,10 @@ namespace ACCESS_TEST
         private void idToMacButton_Click(object sender, EventArgs e)
         {
             String idVal = Interaction.InputBox("Id Value (0 - 16777215)", "Enter Id", "0", -1, -1);
-            // Cancel in InputBox returns an empty string, so a cancel lands here too.
-            if (string.IsNullOrEmpty(idVal))
+            // Cancel in InputBox returns an empty string, so a cancel lands here too, as does text
+            // that is not a whole number from 0 to 4294967295.
+            uint id;
+            if (!uint.TryParse(idVal, out id))
             {
                 MessageBox.Show("Please enter a number!");
             }
@@ -130,7 +132,7 @@ namespace ACCESS_TEST
                 // MAC octets. BitConverter returns bytes in machine order, little-endian on
                 // Windows, so index 2 is the high byte. Example: 70000 is 0x011170, giving
                 // "00-04-A3-01-11-70". Bits above 24 are dropped, so 16777216 wraps to 00-00-00.
-                byte[] idBytes = BitConverter.GetBytes(Convert.ToUInt32(idVal));
+                byte[] idBytes = BitConverter.GetBytes(id);
                 byte[] lastArray = new byte[3];
                 lastArray[0] = idBytes[2];
                 lastArray[1] = idBytes[1];
@@ -171,14 +173,15 @@ namespace ACCESS_TEST
             }
             else
             {
-                // Convert.ToInt32 throws on text that is not a number; any whole number, not only
-                // 0 to 2, is passed on.
+                // Text that is not a number gets the message; any whole number, not only 0 to 2,
+                // is passed on.
                 String mermoryResetVal = Interaction.InputBox("Memory Reset (0: False, 1: True, 2: Full reset)", "Reset with erasing memory", "0", -1, -1);
-                if (string.IsNullOrEmpty(mermoryResetVal))
+                int memoryReset;
+                if (!int.TryParse(mermoryResetVal, out memoryReset))
                 {
                     MessageBox.Show("Please enter a number(0, 1, 2)!");
                 }
-                else this.form1.udpServer.ResetMACAddress(selectedKeyValLabel.Text, selectedMACAddressValLabel.Text, Convert.ToInt32(mermoryResetVal));
+                else this.form1.udpServer.ResetMACAddress(selectedKeyValLabel.Text, selectedMACAddressValLabel.Text, memoryReset);
             }
         }
     }

@@ -43,7 +43,7 @@ namespace ACCESS_TEST
         }
 
         /// <summary>
-        /// Queries levels 0 through 253 one request at a time and lists each reply. The first bad
+        /// Queries levels 0 through 254 one request at a time and lists each reply. The first bad
         /// reply or timeout stops the whole scan.
         /// </summary>
         private void getLevelInfoButton_Click(object sender, EventArgs e)
@@ -60,9 +60,9 @@ namespace ACCESS_TEST
             sendPacket[3] = 0xCC;
             sendPacket[4] = 0x69;   //(byte)CMD;
             sendPacket[5] = 0x07;   //(byte)dataLen; number of fixed byte
-            // A byte counter works here because the bound 254 stops it before it could wrap past
+            // A byte counter works here because the bound 255 stops it before it could wrap past
             // 255.
-            for (byte level = 0; level < 254; level++)
+            for (byte level = 0; level < 255; level++)
             {
                 sendPacket[6] = (byte)(level);
                 form1.tcpClient.Client.Send(sendPacket);

@@ -139,15 +139,23 @@ namespace ACCESS_TEST
             sendPacket[3] = 0xCC;
             sendPacket[4] = 0x6C;   //(byte)CMD;
             sendPacket[5] = 0x0D;   //(byte)dataLen; number of fixed byte
-            // Each field must parse as 0..255; otherwise Convert.ToByte throws and nothing is
-            // sent. The input number is not checked against the model's count.
-            sendPacket[6] = Convert.ToByte(isoTextBox.Text);     //(byte)iso;
-            sendPacket[7] = Convert.ToByte(validTextBox.Text);  //(byte)valid;
-            sendPacket[8] = Convert.ToByte(durationTextBox.Text);    //(byte)duration;
-            sendPacket[9] = Convert.ToByte(oppositeTextBox.Text);  //(byte)opposite;
-            sendPacket[10] = Convert.ToByte(relayTextBox.Text);    //(byte)relay;
-            sendPacket[11] = Convert.ToByte(relayDurationTextBox.Text);  //(byte)relay_duration;
-            sendPacket[12] = Convert.ToByte(relayResetTextBox.Text);  //(byte)relay_reset;
+            // Each field must parse as 0..255; otherwise a message is shown and nothing is sent.
+            // The input number is not checked against the model's count.
+            try
+            {
+                sendPacket[6] = Convert.ToByte(isoTextBox.Text);     //(byte)iso;
+                sendPacket[7] = Convert.ToByte(validTextBox.Text);  //(byte)valid;
+                sendPacket[8] = Convert.ToByte(durationTextBox.Text);    //(byte)duration;
+                sendPacket[9] = Convert.ToByte(oppositeTextBox.Text);  //(byte)opposite;
+                sendPacket[10] = Convert.ToByte(relayTextBox.Text);    //(byte)relay;
+                sendPacket[11] = Convert.ToByte(relayDurationTextBox.Text);  //(byte)relay_duration;
+                sendPacket[12] = Convert.ToByte(relayResetTextBox.Text);  //(byte)relay_reset;
+            }
+            catch
+            {
+                MessageBox.Show("Please enter a number (0 - 255) in each box!");
+                return;
+            }
             // Bytes 7..12 follow the same field order that the read reply is decoded in.
             form1.tcpClient.Client.Send(sendPacket);
             if (form1.tcpClient.Client.Poll(3000000, SelectMode.SelectRead))

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Net.Sockets;
 
@@ -25,10 +26,16 @@ namespace ACCESS_TEST
 						outBytes[4] = 0x73;
 						outBytes[5] = 0xEB;
 
-						// Convert.ToByte throws FormatException on empty or non-numeric text and
-						// OverflowException above 255 or below 0. Nothing catches it here, and it
-						// happens before Send, so a bad field means no frame is sent.
-						outBytes[6] = Convert.ToByte(readerIndexTextBox.Text);
+						// A reader index that is not a whole number from 0 to 255 gets a message.
+						// For the other fields Convert.ToByte throws FormatException on empty or
+						// non-numeric text and OverflowException above 255 or below 0. Nothing
+						// catches it here, and it happens before Send, so a bad field means no frame
+						// is sent.
+						if (!Byte.TryParse(readerIndexTextBox.Text, out outBytes[6]))
+						{
+								MessageBox.Show("Please enter a reader index (0 - 255)!");
+								return;
+						}
 						outBytes[7] = Convert.ToByte(validTextBox.Text);
 
 						// Non-ASCII characters become '?'. Only the first 8 bytes are used: longer
@@ -79,13 +86,16 @@ namespace ACCESS_TEST
 								// positions 0 and 11, with 3 separator characters between them. A
 								// mask with a different layout needs both offsets changed.
 								DateTime startDate;
-								// If TryParse fails, the out value is DateTime.MinValue (1 Jan of
-								// year 1). The bytes then become day 1, month 1, and an unchecked
-								// year byte of (1 - 2000) & 0xFF = 49.
-								DateTime.TryParse(dateMaskedTextBox.Text.Substring(0, 8), out startDate);
-
 								DateTime endDate;
-								DateTime.TryParse(dateMaskedTextBox.Text.Substring(11, 8), out endDate);
+								// Both dates are day first, as the mask shows them. One that is
+								// incomplete or does not parse gets a message and nothing is sent.
+								if (!dateMaskedTextBox.MaskCompleted ||
+										!DateTime.TryParseExact(dateMaskedTextBox.Text.Substring(0, 8), "dd.MM.yy", CultureInfo.InvariantCulture, DateTimeStyles.None, out startDate) ||
+										!DateTime.TryParseExact(dateMaskedTextBox.Text.Substring(11, 8), "dd.MM.yy", CultureInfo.InvariantCulture, DateTimeStyles.None, out endDate))
+								{
+										MessageBox.Show("Please Enter A Valid DateTime!");
+										return;
+								}
 
 								outBytes[36] = (byte)startDate.Day;
 								outBytes[37] = (byte)startDate.Month;

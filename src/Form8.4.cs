@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
 
@@ -25,10 +26,14 @@ namespace ACCESS_TEST
             arrSendByte[5] = 235;   /* dataSize */
 
             /* GroupTimer props is always included */
-            arrSendByte[6] = Convert.ToByte(readerIndexTextBox.Text);                /* readerIndex */
-            // Convert.ToByte throws FormatException on empty or non-numeric text and
-            // OverflowException above 255. The exception leaves this handler before Send, so a bad
-            // field means nothing is sent at all.
+            if (!Byte.TryParse(readerIndexTextBox.Text, out arrSendByte[6]))                /* readerIndex */
+            {
+                MessageBox.Show("Please enter a reader index (0 - 255)!");
+                return;
+            }
+            // For the other fields Convert.ToByte throws FormatException on empty or non-numeric
+            // text and OverflowException above 255. The exception leaves this handler before Send,
+            // so a bad field means nothing is sent at all.
             arrSendByte[7] = Convert.ToByte(validTextBox.Text);                   /* valid */
             // Encoding.ASCII turns every non-ASCII character into '?'.
             byte[] ncode = Encoding.ASCII.GetBytes(nameTextBox.Text);
@@ -75,12 +80,16 @@ namespace ACCESS_TEST
 
                 DateTime f1;
                 // The mask text must hold the first date in characters 0 to 7 and the second in 11
-                // to 18. Substring throws ArgumentOutOfRangeException if the text is shorter than
-                // 19 characters. TryParse uses the current culture. When it fails, the value is
-                // DateTime.MinValue.
-                DateTime.TryParse(dateMaskedTextBox.Text.Substring(0, 8), out f1);
+                // to 18. Both dates are day first, as the mask shows them; one that is incomplete
+                // or does not parse gets a message and nothing is sent.
                 DateTime f2;
-                DateTime.TryParse(dateMaskedTextBox.Text.Substring(11, 8), out f2);
+                if (!dateMaskedTextBox.MaskCompleted ||
+                    !DateTime.TryParseExact(dateMaskedTextBox.Text.Substring(0, 8), "dd.MM.yy", CultureInfo.InvariantCulture, DateTimeStyles.None, out f1) ||
+                    !DateTime.TryParseExact(dateMaskedTextBox.Text.Substring(11, 8), "dd.MM.yy", CultureInfo.InvariantCulture, DateTimeStyles.None, out f2))
+                {
+                    MessageBox.Show("Please Enter A Valid DateTime!");
+                    return;
+                }
 
                 arrSendByte[36] = (byte)f1.Day;
                 arrSendByte[37] = (byte)f1.Month;

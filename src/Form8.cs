@@ -17,7 +17,9 @@ namespace ACCESS_TEST
             {
                 return;
             }
-            if (String.IsNullOrEmpty(nameTextBox.Text) || String.IsNullOrEmpty(readerIndexTextBox.Text))
+            // The reader index must be a whole number from 0 to 255, as it is sent in one byte.
+            byte readerIndex;
+            if (String.IsNullOrEmpty(nameTextBox.Text) || !Byte.TryParse(readerIndexTextBox.Text, out readerIndex))
             {
                 MessageBox.Show("Please enter a name and reader index!");
                 return;
@@ -31,9 +33,7 @@ namespace ACCESS_TEST
             sendbuf[3] = 0xCC;
             sendbuf[4] = 0x72;
             sendbuf[5] = 8 + 7;
-            // Convert.ToByte throws on text that is not a whole number from 0 to 255, so the
-            // reader index must fit in one byte.
-            sendbuf[6] = Convert.ToByte(readerIndexTextBox.Text);
+            sendbuf[6] = readerIndex;
             // Names longer than 8 bytes are cut to their first 8; non-ASCII characters are encoded
             // by ASCII as '?'.
             byte[] sendName = System.Text.Encoding.ASCII.GetBytes(nameTextBox.Text);

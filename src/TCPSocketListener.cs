@@ -150,6 +150,8 @@ namespace ACCESS_TEST
                 socketListenerThread.Abort();
             socketListenerThread = null;
 
+            // An aborted thread does not reach its own Close, so the socket is closed here too.
+            clientSocket.Close();
             clientSocket = null;
         }
 
@@ -209,7 +211,8 @@ namespace ACCESS_TEST
                 {
                     errorStop = true;
                     SetSocketListenerEnabled(false);
-                    clientSocket.Shutdown(SocketShutdown.Both);
+                    // Shutdown throws again on a socket that the device has reset.
+                    try { clientSocket.Shutdown(SocketShutdown.Both); } catch { }
                     logger.WriteLog("Client disconnected(err). " + GetDeviceIpIdString(GetDeviceIp(), GetDeviceId()));
                     form2.writeLog("Client disconnected(err). " + GetDeviceIpIdString(GetDeviceIp(), GetDeviceId()));
                 }

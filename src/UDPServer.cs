@@ -138,6 +138,7 @@ namespace ACCESS_TEST
             {
                 form1.writeInfo("UDP Server start error!!! port:" + ipNport.Port.ToString());
 
+                if (udpClient != null) udpClient.Close();
                 udpClient = null;
             }
 
@@ -786,8 +787,10 @@ namespace ACCESS_TEST
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    form1.writeInfo("UDP Server stopped with an error!!! " + ex.Message);
+
                     lock (syncLock)
                     {
                         stopServer = true;

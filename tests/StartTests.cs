@@ -39,6 +39,8 @@ namespace ACCESS_TEST.Tests
             Form1 form1 = Ui.NewForm1();
             Assert.Equal(new[] { "Connection error!" }, Ui.Click(form1, "connectButton"));
             Assert.Equal("Connect", Ui.Text(form1, "connectButton"));
+            Ui.SetText(form1, "panelIpTextBox", "");
+            Assert.Equal(new[] { "Connection error!" }, Ui.Click(form1, "connectButton"));
             Ui.Run(() => form1.Close());
         }
 

@@ -60,19 +60,46 @@ namespace ACCESS_TEST.Tests
                 Assert.Equal("Connect", Ui.Text(form1, "connectButton"));
                 Assert.NotNull(panel.WaitFor("tcp closed"));
             });
+
+            // The panel drops the link; a command then fails on it, and Disconnect still closes.
+            Form1 form = Ui.NewForm1();
+            try
+            {
+                using (PanelProcess panel = new PanelProcess())
+                    Assert.Equal(new[] { "Connected!" }, Ui.Click(form, "connectButton"));
+                Assert.Equal(new[] { "Receive error!" }, Ui.Click(form, "getTimeButton"));
+                Assert.ThrowsAny<Exception>(() => Ui.Click(form, "getTimeButton"));
+                Assert.Empty(Ui.Click(form, "connectButton"));
+                Assert.Equal("Connect", Ui.Text(form, "connectButton"));
+            }
+            finally
+            {
+                Ui.Run(() => form.Close());
+            }
         }
 
         [Fact]
         public void SetTimeMovesThePanelsClockAndGetTimeReadsIt()
         {
-            Connected((panel, form1) =>
+            // The box is day first whatever the culture's date order, here month first (the
+            // forms' handlers run in the culture of the test's thread).
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("en-US");
+            try
             {
-                Ui.SetText(form1, "timeMaskedTextBox", "05/06/24 10:11:12");
-                Assert.Equal(new[] { "Ok!" }, Ui.Click(form1, "setTimeButton"));
-                Assert.NotNull(panel.WaitFor("tcp 0x64 set time 05/06/2024 10:11:12"));
-                Assert.Empty(Ui.Click(form1, "getTimeButton"));
-                Assert.StartsWith("Time: 05/06/24 10:11:1", Ui.Text(form1, "timeLabel"));
-            });
+                Connected((panel, form1) =>
+                {
+                    Ui.SetText(form1, "timeMaskedTextBox", "05/06/24 10:11:12");
+                    Assert.Equal(new[] { "Ok!" }, Ui.Click(form1, "setTimeButton"));
+                    Assert.NotNull(panel.WaitFor("tcp 0x64 set time 05/06/2024 10:11:12"));
+                    Assert.Empty(Ui.Click(form1, "getTimeButton"));
+                    Assert.StartsWith("Time: 05/06/24 10:11:1", Ui.Text(form1, "timeLabel"));
+                });
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]
@@ -272,9 +299,9 @@ namespace ACCESS_TEST.Tests
                 Assert.Equal(new[] { "Ok!" }, Ui.Click(form5, "setLevelInfoButton"));
                 Assert.Empty(Ui.Click(form5, "getLevelInfoButton"));
                 string[] lines = Lines(form5);
-                Assert.Equal(254, lines.Length);
+                Assert.Equal(255, lines.Length);
                 Assert.Equal("level:000, counter_valid:1, limit:300", lines[0]);
-                Assert.Equal("level:253, counter_valid:0, limit:65535", lines[253]);
+                Assert.Equal("level:254, counter_valid:0, limit:65535", lines[254]);
                 panel.Send("card 258 0");
                 panel.Send("card 259 0");
                 Assert.NotNull(panel.WaitFor("log 2"));
@@ -294,7 +321,7 @@ namespace ACCESS_TEST.Tests
                 Ui.SetText(form5, "levelTextBox", "9");
                 Assert.Empty(Ui.Click(form5, "getLevelCounterButton"));
                 Assert.Equal(new[] { "level:9, counter:0" }, Lines(form5));
-                Ui.SetText(form5, "levelTextBox", "254");
+                Ui.SetText(form5, "levelTextBox", "255");
                 Assert.Equal(new[] { "Set error!" }, Ui.Click(form5, "setLevelInfoButton"));
             }, "form5");
         }
@@ -314,6 +341,9 @@ namespace ACCESS_TEST.Tests
                 Assert.Equal("iso:8, valid:1, duration:3, opposite:0, relay:4, relay_duration:2, relay_reset:0", lines[8]);
                 Ui.SetText(form6, "isoTextBox", "9");
                 Assert.Equal(new[] { "Set error!" }, Ui.Click(form6, "setIsoInfoButton"));
+                Ui.SetText(form6, "relayTextBox", "x");
+                Assert.Equal(new[] { "Please enter a number (0 - 255) in each box!" }, Ui.Click(form6, "setIsoInfoButton"));
+                Assert.Single(panel.Lines, l => l.Contains("tcp 0x6C") && l.Contains("iso 9"));
             }, "form6");
         }
 
@@ -335,6 +365,14 @@ namespace ACCESS_TEST.Tests
                 Ui.SetText(form8, "validTextBox", "0");
                 Assert.Equal(new[] { "Ok. Removed, groupIndex:0, readerIndex:2" }, Ui.Click(form8, "setGroupButton"));
                 Assert.Equal(new[] { "Not found!" }, Ui.Click(form8, "getGroupButton"));
+                Ui.SetText(form8, "readerIndexTextBox", "x");
+                Assert.Equal(new[] { "Please enter a name and reader index!" }, Ui.Click(form8, "getGroupButton"));
+                Assert.Equal(new[] { "Please enter a reader index (0 - 255)!" }, Ui.Click(form8, "setGroupButton"));
+                Ui.SetText(form8, "readerIndexTextBox", "2");
+                Ui.SetText(form8, "dateValidTextBox", "1");
+                Ui.SetText(form8, "dateMaskedTextBox", "05.06.24 - 13.07.2");
+                Assert.Equal(new[] { "Please Enter A Valid DateTime!" }, Ui.Click(form8, "setGroupButton"));
+                Assert.Equal(4, panel.Lines.Count(l => l.Contains("tcp 0x73")));
             }, "form8");
         }
 
@@ -371,10 +409,18 @@ namespace ACCESS_TEST.Tests
                 Ui.SetText(form8, "readerIndexTextBox", "5");
                 Assert.Equal(new[] { "Ok. Added, readerIndex:5" }, Ui.Click(form8, "setGroupTimerButton"));
                 Ui.SetText(form8, "atLeastOneTextBox", "0");
+                Ui.SetText(form8, "dateValidTextBox", "1");
+                Ui.SetText(form8, "dateMaskedTextBox", "05.06.24 - 13.07.25");
                 Assert.Equal(new[] { "Ok. Updated, readerIndex:5" }, Ui.Click(form8, "setGroupTimerButton"));
+                Ui.SetText(form8, "dateMaskedTextBox", "05.13.24 - 13.07.25");
+                Assert.Equal(new[] { "Please Enter A Valid DateTime!" }, Ui.Click(form8, "setGroupTimerButton"));
+                Ui.SetText(form8, "readerIndexTextBox", "256");
+                Assert.Equal(new[] { "Please enter a reader index (0 - 255)!" }, Ui.Click(form8, "setGroupTimerButton"));
+                Assert.Equal(2, panel.Lines.Count(l => l.Contains("tcp 0x96")));
                 Assert.Equal(new[] { "Not found!" }, Ui.Click(form8, "getGroupTimerButton"));
                 Assert.StartsWith("00 valid:1, name:'GENEL   ', reader_index:5, reader_valid:1, cluster_id:255, same_id_level:255, "
                     + "same_id_limit:255, allow_out:1, at_least_one:0, ALWAYS valid:1", Lines(form8).Single());
+                Assert.Contains("DATE opposite:0, limit:255, credit:0, 5/6/24-13/7/25", Lines(form8).Single());
             }, "form8");
         }
 

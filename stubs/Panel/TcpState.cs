@@ -36,11 +36,11 @@ namespace Panel
         /// (2, little-endian), iso_loop, relay, relay_duration, log_valid.</summary>
         public byte[][] Readers = NewReaders();
 
-        /// <summary>Levels 0..253 (0x69/0x6A, 0x78): counter_valid, limit, and the counter that
+        /// <summary>Levels 0..254 (0x69/0x6A, 0x78): counter_valid, limit, and the counter that
         /// each card on a reader of a valid level moves (up on entry, down on exit).</summary>
-        public byte[] LevelValid = new byte[254];
+        public byte[] LevelValid = new byte[255];
         public ushort[] LevelLimit = NewLimits();
-        public ushort[] LevelCounter = new ushort[254];
+        public ushort[] LevelCounter = new ushort[255];
 
         /// <summary>Isos 0..8 (0x6B/0x6C), bytes 7..12: valid, duration, opposite, relay,
         /// relay_duration, relay_reset.</summary>
@@ -82,7 +82,7 @@ namespace Panel
 
         static ushort[] NewLimits()
         {
-            ushort[] limits = new ushort[254];
+            ushort[] limits = new ushort[255];
             for (int l = 0; l < limits.Length; l++)
                 limits[l] = 0xFFFF;
             return limits;
