@@ -83,7 +83,7 @@ namespace ACCESS_TEST
             // appear in the order of the calls.
             if (infoRichTextBox.InvokeRequired)
             {
-                Task t = Task.Run(() =>
+                Task.Run(() =>
                 {
                     infoRichTextBox.Invoke((MethodInvoker)delegate
                     {
@@ -243,9 +243,6 @@ namespace ACCESS_TEST
                         // The year is the two-digit year sent by setTimeButton_Click (full year
                         // minus 2000), so 24 is shown as "24", not 2024.
                         int year = out_buffer[8];
-                        // The day of week is read to keep the offsets in step, but it is not
-                        // shown.
-                        int dow = out_buffer[9];
                         int hour = out_buffer[10];
                         int minute = out_buffer[11];
                         int second = out_buffer[12];
@@ -301,7 +298,7 @@ namespace ACCESS_TEST
             // 2255 wraps in the byte cast.
             buffer[8] = (Byte)(date.Year - 2000);
             // Uses the .NET DayOfWeek numbering, where Sunday is 0 and Saturday is 6.
-            buffer[9] = (Byte)(int)date.DayOfWeek;
+            buffer[9] = (Byte)date.DayOfWeek;
             buffer[10] = (Byte)date.Hour;
             buffer[11] = (Byte)date.Minute;
             buffer[12] = (Byte)date.Second;
@@ -428,8 +425,7 @@ namespace ACCESS_TEST
                         UInt16 group_count = BitConverter.ToUInt16(out_buffer, 19);
                         int log_count = BitConverter.ToInt32(out_buffer, 21);
 
-                        string log = string.Format("DEVICE_AND_FIRMWARE_INFO:{0}", sName);
-                        writeInfo(log);
+                        writeInfo(string.Format("DEVICE_AND_FIRMWARE_INFO:{0}", sName));
                         writeInfo("READER_COUNT:" + out_buffer[14]);
                         writeInfo("RELAY_COUNT:" + out_buffer[15]);
                         writeInfo("ISO_COUNT:" + out_buffer[16]);

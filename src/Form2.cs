@@ -28,7 +28,7 @@ namespace ACCESS_TEST
         {
             if (logRichTextBox.InvokeRequired)
             {
-                Task t = Task.Run(() =>
+                Task.Run(() =>
                 {
                     logRichTextBox.Invoke((MethodInvoker)delegate
                     {

@@ -64,7 +64,7 @@ namespace ACCESS_TEST
             // 255.
             for (byte level = 0; level < 255; level++)
             {
-                sendPacket[6] = (byte)(level);
+                sendPacket[6] = level;
                 form1.tcpClient.Client.Send(sendPacket);
                 // Poll takes microseconds, so 3000000 waits up to 3 s for each reply before
                 // reporting a timeout.

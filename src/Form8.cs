@@ -78,7 +78,7 @@ namespace ACCESS_TEST
                                 char ch = (char)rcvBuf[offset + 4 + k];
                                 // Zero padding in the 8-byte name is shown as spaces so the name
                                 // always prints 8 characters wide.
-                                if (ch == 0) ch = (char)' ';
+                                if (ch == 0) ch = ' ';
                                 str += ch;
                             }
                             str += "'";

@@ -94,8 +94,8 @@ namespace ACCESS_TEST
                         {
                             // Byte 6 is used as the number of entries in this reply; zero ends the
                             // reading.
-                            int remainedLogCount = (int)resultBuffer[6];
-                            int totalLogCount = (int)BitConverter.ToInt32(resultBuffer, 7);
+                            int remainedLogCount = resultBuffer[6];
+                            int totalLogCount = BitConverter.ToInt32(resultBuffer, 7);
 
                             if (remainedLogCount == 0)
                                 return;
@@ -227,7 +227,7 @@ namespace ACCESS_TEST
                         resultBuffer[5] == ResetLogs.SResetLogsResponseSize + 6 &&
                         receivedSize >= resultBuffer[5])
                     {
-                        int logCount = (int)BitConverter.ToInt32(resultBuffer, 6);
+                        int logCount = BitConverter.ToInt32(resultBuffer, 6);
                         MessageBox.Show("Ok. Total logs deleted:" + logCount.ToString());
                     }
                     else

@@ -61,7 +61,7 @@ namespace ACCESS_TEST
         }
 
         public static byte GetTimeId = (byte) 'c'; // 99;
-        public static byte GetTimeResponseId = (byte)0xa3; // 163;
+        public static byte GetTimeResponseId = 0xa3; // 163;
         public static int SGetTimeSize = 0;
         public static int SGetTimeResponseSize = Marshal.SizeOf(typeof(SGetTimeResponse));
     }

@@ -44,7 +44,7 @@ namespace ACCESS_TEST
 
                     if (!Directory.Exists(path))
                     {
-                        DirectoryInfo di = Directory.CreateDirectory(path);
+                        Directory.CreateDirectory(path);
                     }
                 }
             }

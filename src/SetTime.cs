@@ -42,7 +42,7 @@ namespace ACCESS_TEST
         }
 
         public static byte SetTimeId = (byte) 'd'; // 100;
-        public static byte SetTimeResponseId = (byte) 0xa4; // 164;
+        public static byte SetTimeResponseId = 0xa4; // 164;
         public static int SSetTimeSize = Marshal.SizeOf(typeof(SSetTime));
         public static int SSetTimeResponseSize = 0;
     }

@@ -236,7 +236,6 @@ namespace ACCESS_TEST
         /// </summary>
         private void SocketPeriodic(bool closeConn)
         {
-            int retVal = 0;
             DateTime timeNow = DateTime.Now;
             if (closeConn)
             {
@@ -255,8 +254,7 @@ namespace ACCESS_TEST
                 sDeviceMessageValid = false;
             }
             sDeviceMessage = new SDeviceMessage();
-            retVal = Settings.GetSDeviceMessage(GetDeviceIp(), GetDeviceId(), sDeviceMessage);
-            if (retVal != 0)
+            if (Settings.GetSDeviceMessage(GetDeviceIp(), GetDeviceId(), sDeviceMessage) != 0)
             {
                 if (sDeviceMessage.message != null && sDeviceMessage.message.Length >= 6)
                 {
