@@ -209,16 +209,16 @@ namespace ACCESS_TEST
                 return;
 
             //Get Time (tHead = 0x63)
-            Byte[] buffer = new Byte[6];
+            Byte[] buffer = new Byte[Definitions.HEADER_SIZE];
             // Every TCP frame starts with the fixed bytes 55 55 CC CC, then the command byte
             // (tHead), then a length byte that counts the whole frame including these six header
             // bytes, so a request with no payload has length 6.
-            buffer[0] = 0x55; //Fixed Character
-            buffer[1] = 0x55; //Fixed Character
-            buffer[2] = 0xCC; //Fixed Character
-            buffer[3] = 0xCC; //Fixed Character
-            buffer[4] = 0x63; //tHead
-            buffer[5] = 0x06; //length
+            buffer[0] = Definitions.PREAMBULE_0; //Fixed Character
+            buffer[1] = Definitions.PREAMBULE_1; //Fixed Character
+            buffer[2] = Definitions.PREAMBULE_2; //Fixed Character
+            buffer[3] = Definitions.PREAMBULE_3; //Fixed Character
+            buffer[4] = GetTime.GetTimeId; //tHead
+            buffer[5] = Definitions.HEADER_SIZE; //length
 
             //SendToServer
             tcpClient.Client.Send(buffer);
@@ -230,13 +230,13 @@ namespace ACCESS_TEST
                 // and left in the socket for the next Receive.
                 Byte[] out_buffer = new Byte[32];
                 var ret = tcpClient.Client.Receive(out_buffer);
-                if (ret >= 6 && out_buffer[0] == 0x55 && out_buffer[1] == 0x55 && out_buffer[2] == 0xCC && out_buffer[3] == 0xCC)
+                if (ret >= Definitions.HEADER_SIZE && out_buffer[0] == Definitions.PREAMBULE_0 && out_buffer[1] == Definitions.PREAMBULE_1 && out_buffer[2] == Definitions.PREAMBULE_2 && out_buffer[3] == Definitions.PREAMBULE_3)
                 {
                     // The reply to 0x63 carries tHead 0xA3 and a 13-byte frame: the six header
                     // bytes plus day, month, two-digit year, day of week, hour, minute and second
                     // at offsets 6 to 12. The check ret >= out_buffer[5] makes sure all 13 bytes
                     // arrived in this one Receive before they are indexed.
-                    if (out_buffer[4] == 0xA3 && out_buffer[5] == 13 && ret >= out_buffer[5])
+                    if (out_buffer[4] == GetTime.GetTimeResponseId && out_buffer[5] == 13 && ret >= out_buffer[5])
                     {
                         int day = out_buffer[6];
                         int month = out_buffer[7];
@@ -285,11 +285,11 @@ namespace ACCESS_TEST
 
             //Set Time (tHead = 0x64)
             Byte[] buffer = new Byte[13];
-            buffer[0] = 0x55; //Fixed Character
-            buffer[1] = 0x55; //Fixed Character
-            buffer[2] = 0xCC; //Fixed Character
-            buffer[3] = 0xCC; //Fixed Character
-            buffer[4] = 0x64; //tHead
+            buffer[0] = Definitions.PREAMBULE_0; //Fixed Character
+            buffer[1] = Definitions.PREAMBULE_1; //Fixed Character
+            buffer[2] = Definitions.PREAMBULE_2; //Fixed Character
+            buffer[3] = Definitions.PREAMBULE_3; //Fixed Character
+            buffer[4] = SetTime.SetTimeId; //tHead
             buffer[5] = 0x0D; //length
 
             buffer[6] = (Byte)date.Day;
@@ -312,11 +312,11 @@ namespace ACCESS_TEST
             {
                 Byte[] out_buffer = new Byte[32];
                 var ret = tcpClient.Client.Receive(out_buffer);
-                if (ret >= 6 && out_buffer[0] == 0x55 && out_buffer[1] == 0x55 && out_buffer[2] == 0xCC && out_buffer[3] == 0xCC)
+                if (ret >= Definitions.HEADER_SIZE && out_buffer[0] == Definitions.PREAMBULE_0 && out_buffer[1] == Definitions.PREAMBULE_1 && out_buffer[2] == Definitions.PREAMBULE_2 && out_buffer[3] == Definitions.PREAMBULE_3)
                 {
                     // A set command is acknowledged by a header-only frame (length 6) whose tHead
                     // is the request's tHead with 0x40 added: 0x64 gets 0xA4 back.
-                    if (out_buffer[4] == 0xA4 && out_buffer[5] == 6 && ret >= out_buffer[5])
+                    if (out_buffer[4] == SetTime.SetTimeResponseId && out_buffer[5] == Definitions.HEADER_SIZE && ret >= out_buffer[5])
                     {
                         MessageBox.Show("Ok!");
                     }
@@ -344,13 +344,13 @@ namespace ACCESS_TEST
 		        return deviceFirmware;
 
 	        //Get Device And Firmware Info (tHead = 0x60)
-	        byte []buffer = new byte[6];
-	        buffer[0] = 0x55; //Fixed Character
-	        buffer[1] = 0x55; //Fixed Character
-	        buffer[2] = 0xCC; //Fixed Character
-	        buffer[3] = 0xCC; //Fixed Character
+	        byte []buffer = new byte[Definitions.HEADER_SIZE];
+	        buffer[0] = Definitions.PREAMBULE_0; //Fixed Character
+	        buffer[1] = Definitions.PREAMBULE_1; //Fixed Character
+	        buffer[2] = Definitions.PREAMBULE_2; //Fixed Character
+	        buffer[3] = Definitions.PREAMBULE_3; //Fixed Character
 	        buffer[4] = 0x60; //tHead
-	        buffer[5] = 0x06; //length
+	        buffer[5] = Definitions.HEADER_SIZE; //length
 
 	        //SendToServer
 	        tcpClient.Client.Send(buffer);
@@ -359,7 +359,7 @@ namespace ACCESS_TEST
 	        {
 		        byte[] out_buffer = new byte[32];
 		        var ret = tcpClient.Client.Receive(out_buffer);
-		        if (ret >= 6 && out_buffer[0] == 0x55 && out_buffer[1] == 0x55 && out_buffer[2] == 0xCC && out_buffer[3] == 0xCC)
+		        if (ret >= Definitions.HEADER_SIZE && out_buffer[0] == Definitions.PREAMBULE_0 && out_buffer[1] == Definitions.PREAMBULE_1 && out_buffer[2] == Definitions.PREAMBULE_2 && out_buffer[3] == Definitions.PREAMBULE_3)
 		        {
 			        if (out_buffer[4] == 0xA0 && out_buffer[5] == 25 && ret >= out_buffer[5])
 			        {
@@ -388,13 +388,13 @@ namespace ACCESS_TEST
                 return;
 
             //Get Device And Firmware Info (tHead = 0x60)
-            byte[] buffer = new byte[6];
-            buffer[0] = 0x55; //Fixed Character
-            buffer[1] = 0x55; //Fixed Character
-            buffer[2] = 0xCC; //Fixed Character
-            buffer[3] = 0xCC; //Fixed Character
+            byte[] buffer = new byte[Definitions.HEADER_SIZE];
+            buffer[0] = Definitions.PREAMBULE_0; //Fixed Character
+            buffer[1] = Definitions.PREAMBULE_1; //Fixed Character
+            buffer[2] = Definitions.PREAMBULE_2; //Fixed Character
+            buffer[3] = Definitions.PREAMBULE_3; //Fixed Character
             buffer[4] = 0x60; //tHead
-            buffer[5] = 0x06; //length
+            buffer[5] = Definitions.HEADER_SIZE; //length
 
             //SendToServer
             tcpClient.Client.Send(buffer);
@@ -403,7 +403,7 @@ namespace ACCESS_TEST
             {
                 byte[] out_buffer = new byte[32];
                 var ret = tcpClient.Client.Receive(out_buffer);
-                if (ret >= 6 && out_buffer[0] == 0x55 && out_buffer[1] == 0x55 && out_buffer[2] == 0xCC && out_buffer[3] == 0xCC)
+                if (ret >= Definitions.HEADER_SIZE && out_buffer[0] == Definitions.PREAMBULE_0 && out_buffer[1] == Definitions.PREAMBULE_1 && out_buffer[2] == Definitions.PREAMBULE_2 && out_buffer[3] == Definitions.PREAMBULE_3)
                 {
                     // The 0xA0 reply is 25 bytes: an 8-byte name at 6..13, reader, relay and iso
                     // counts as single bytes at 14..16, a 16-bit ID count at 17, a 16-bit group
@@ -450,13 +450,13 @@ namespace ACCESS_TEST
                 return;
 
             //Get Device Settings(tHead = 0x61)
-            byte[] buffer = new byte[6];
-            buffer[0] = 0x55; //Fixed Character
-            buffer[1] = 0x55; //Fixed Character
-            buffer[2] = 0xCC; //Fixed Character
-            buffer[3] = 0xCC; //Fixed Character
+            byte[] buffer = new byte[Definitions.HEADER_SIZE];
+            buffer[0] = Definitions.PREAMBULE_0; //Fixed Character
+            buffer[1] = Definitions.PREAMBULE_1; //Fixed Character
+            buffer[2] = Definitions.PREAMBULE_2; //Fixed Character
+            buffer[3] = Definitions.PREAMBULE_3; //Fixed Character
             buffer[4] = 0x61; //tHead
-            buffer[5] = 0x06; //length
+            buffer[5] = Definitions.HEADER_SIZE; //length
 
             //SendToServer
             tcpClient.Client.Send(buffer);
@@ -465,7 +465,7 @@ namespace ACCESS_TEST
             {
                 byte[] out_buffer = new byte[32];
                 var ret = tcpClient.Client.Receive(out_buffer);
-                if (ret >= 6 && out_buffer[0] == 0x55 && out_buffer[1] == 0x55 && out_buffer[2] == 0xCC && out_buffer[3] == 0xCC)
+                if (ret >= Definitions.HEADER_SIZE && out_buffer[0] == Definitions.PREAMBULE_0 && out_buffer[1] == Definitions.PREAMBULE_1 && out_buffer[2] == Definitions.PREAMBULE_2 && out_buffer[3] == Definitions.PREAMBULE_3)
                 {
                     // The 0xA1 reply is 17 bytes with one setting per byte at offsets 6 to 16. The
                     // label text written for each one is the exact key that
@@ -581,10 +581,10 @@ namespace ACCESS_TEST
             {
                 //Set Device Settings (tHead = 0x62)
                 byte[] buffer = new byte[17];
-                buffer[0] = 0x55; //Fixed Character
-                buffer[1] = 0x55; //Fixed Character
-                buffer[2] = 0xCC; //Fixed Character
-                buffer[3] = 0xCC; //Fixed Character
+                buffer[0] = Definitions.PREAMBULE_0; //Fixed Character
+                buffer[1] = Definitions.PREAMBULE_1; //Fixed Character
+                buffer[2] = Definitions.PREAMBULE_2; //Fixed Character
+                buffer[3] = Definitions.PREAMBULE_3; //Fixed Character
                 buffer[4] = 0x62; //tHead
                 // 0x11 = 17, the full frame length: 6 header bytes plus 11 setting bytes.
                 buffer[5] = 0x11; //length
@@ -607,9 +607,9 @@ namespace ACCESS_TEST
                 {
                     byte[] out_buffer = new byte[32];
                     var ret = tcpClient.Client.Receive(out_buffer);
-                    if (ret >= 6 && out_buffer[0] == 0x55 && out_buffer[1] == 0x55 && out_buffer[2] == 0xCC && out_buffer[3] == 0xCC)
+                    if (ret >= Definitions.HEADER_SIZE && out_buffer[0] == Definitions.PREAMBULE_0 && out_buffer[1] == Definitions.PREAMBULE_1 && out_buffer[2] == Definitions.PREAMBULE_2 && out_buffer[3] == Definitions.PREAMBULE_3)
                     {
-                        if (out_buffer[4] == 0xA2 && out_buffer[5] == 6 && ret >= out_buffer[5])
+                        if (out_buffer[4] == 0xA2 && out_buffer[5] == Definitions.HEADER_SIZE && ret >= out_buffer[5])
                         {
                             MessageBox.Show("Ok!");
                         }
@@ -633,13 +633,13 @@ namespace ACCESS_TEST
                 return;
 
             //Get Device Settings2 (tHead = 0x93)
-            byte[] buffer = new byte[6];
-            buffer[0] = 0x55; //Fixed Character
-            buffer[1] = 0x55; //Fixed Character
-            buffer[2] = 0xCC; //Fixed Character
-            buffer[3] = 0xCC; //Fixed Character
+            byte[] buffer = new byte[Definitions.HEADER_SIZE];
+            buffer[0] = Definitions.PREAMBULE_0; //Fixed Character
+            buffer[1] = Definitions.PREAMBULE_1; //Fixed Character
+            buffer[2] = Definitions.PREAMBULE_2; //Fixed Character
+            buffer[3] = Definitions.PREAMBULE_3; //Fixed Character
             buffer[4] = 0x93; //tHead
-            buffer[5] = 0x06; //length
+            buffer[5] = Definitions.HEADER_SIZE; //length
 
             //SendToServer
             tcpClient.Client.Send(buffer);
@@ -648,7 +648,7 @@ namespace ACCESS_TEST
             {
                 byte[] out_buffer = new byte[64];
                 var ret = tcpClient.Client.Receive(out_buffer);
-                if (ret >= 6 && out_buffer[0] == 0x55 && out_buffer[1] == 0x55 && out_buffer[2] == 0xCC && out_buffer[3] == 0xCC)
+                if (ret >= Definitions.HEADER_SIZE && out_buffer[0] == Definitions.PREAMBULE_0 && out_buffer[1] == Definitions.PREAMBULE_1 && out_buffer[2] == Definitions.PREAMBULE_2 && out_buffer[3] == Definitions.PREAMBULE_3)
                 {
                     // The 0xD3 reply is 38 bytes: flags at 6..8, the server IPv4 address at 9..12,
                     // display_type at 13, a 16-byte name at 14..29, button and card-mode bytes at
@@ -781,10 +781,10 @@ namespace ACCESS_TEST
             {
                 //Set Device Settings2 (tHead = 0x94)
                 byte[] buffer = new byte[38];
-                buffer[0] = 0x55; //Fixed Character
-                buffer[1] = 0x55; //Fixed Character
-                buffer[2] = 0xCC; //Fixed Character
-                buffer[3] = 0xCC; //Fixed Character
+                buffer[0] = Definitions.PREAMBULE_0; //Fixed Character
+                buffer[1] = Definitions.PREAMBULE_1; //Fixed Character
+                buffer[2] = Definitions.PREAMBULE_2; //Fixed Character
+                buffer[3] = Definitions.PREAMBULE_3; //Fixed Character
                 buffer[4] = 0x94; //tHead
                 // 0x26 = 38, matching the 38-byte 0xD3 reply layout.
                 buffer[5] = 0x26; //length
@@ -842,9 +842,9 @@ namespace ACCESS_TEST
                 {
                     byte[] out_buffer = new byte[32];
                     var ret = tcpClient.Client.Receive(out_buffer);
-                    if (ret >= 6 && out_buffer[0] == 0x55 && out_buffer[1] == 0x55 && out_buffer[2] == 0xCC && out_buffer[3] == 0xCC)
+                    if (ret >= Definitions.HEADER_SIZE && out_buffer[0] == Definitions.PREAMBULE_0 && out_buffer[1] == Definitions.PREAMBULE_1 && out_buffer[2] == Definitions.PREAMBULE_2 && out_buffer[3] == Definitions.PREAMBULE_3)
                     {
-                        if (out_buffer[4] == 0xD4 && out_buffer[5] == 6 && ret >= out_buffer[5])
+                        if (out_buffer[4] == 0xD4 && out_buffer[5] == Definitions.HEADER_SIZE && ret >= out_buffer[5])
                         {
                             MessageBox.Show("Ok!");
                         }
@@ -868,13 +868,13 @@ namespace ACCESS_TEST
                 return;
 
             //Get Device Settings3 (tHead = 0x99)
-            byte[] buffer = new byte[6];
-            buffer[0] = 0x55; //Fixed Character
-            buffer[1] = 0x55; //Fixed Character
-            buffer[2] = 0xCC; //Fixed Character
-            buffer[3] = 0xCC; //Fixed Character
+            byte[] buffer = new byte[Definitions.HEADER_SIZE];
+            buffer[0] = Definitions.PREAMBULE_0; //Fixed Character
+            buffer[1] = Definitions.PREAMBULE_1; //Fixed Character
+            buffer[2] = Definitions.PREAMBULE_2; //Fixed Character
+            buffer[3] = Definitions.PREAMBULE_3; //Fixed Character
             buffer[4] = 0x99; //tHead
-            buffer[5] = 0x06; //length
+            buffer[5] = Definitions.HEADER_SIZE; //length
 
             //SendToServer
             tcpClient.Client.Send(buffer);
@@ -883,7 +883,7 @@ namespace ACCESS_TEST
             {
                 byte[] out_buffer = new byte[64];
                 var ret = tcpClient.Client.Receive(out_buffer);
-                if (ret >= 6 && out_buffer[0] == 0x55 && out_buffer[1] == 0x55 && out_buffer[2] == 0xCC && out_buffer[3] == 0xCC)
+                if (ret >= Definitions.HEADER_SIZE && out_buffer[0] == Definitions.PREAMBULE_0 && out_buffer[1] == Definitions.PREAMBULE_1 && out_buffer[2] == Definitions.PREAMBULE_2 && out_buffer[3] == Definitions.PREAMBULE_3)
                 {
                     // The 0xD9 reply is 44 bytes. Three 16-bit ports at 6, 8 and 10 are followed
                     // by single-byte settings at 12 to 21.
@@ -1001,10 +1001,10 @@ namespace ACCESS_TEST
                 // 22 to 43 are sent as zero, which Array.Clear guarantees explicitly.
                 byte []buffer = new byte[44];
                 Array.Clear(buffer, 0, buffer.Length);
-                buffer[0] = 0x55; //Fixed Character
-                buffer[1] = 0x55; //Fixed Character
-                buffer[2] = 0xCC; //Fixed Character
-                buffer[3] = 0xCC; //Fixed Character
+                buffer[0] = Definitions.PREAMBULE_0; //Fixed Character
+                buffer[1] = Definitions.PREAMBULE_1; //Fixed Character
+                buffer[2] = Definitions.PREAMBULE_2; //Fixed Character
+                buffer[3] = Definitions.PREAMBULE_3; //Fixed Character
                 buffer[4] = 0x9A; //tHead
                 buffer[5] = 0x2C; //length
 
@@ -1032,9 +1032,9 @@ namespace ACCESS_TEST
                 {
                     byte[] out_buffer = new byte[32];
                     var ret = tcpClient.Client.Receive(out_buffer);
-                    if (ret >= 6 && out_buffer[0] == 0x55 && out_buffer[1] == 0x55 && out_buffer[2] == 0xCC && out_buffer[3] == 0xCC)
+                    if (ret >= Definitions.HEADER_SIZE && out_buffer[0] == Definitions.PREAMBULE_0 && out_buffer[1] == Definitions.PREAMBULE_1 && out_buffer[2] == Definitions.PREAMBULE_2 && out_buffer[3] == Definitions.PREAMBULE_3)
                     {
-                        if (out_buffer[4] == 0xDA && out_buffer[5] == 6 && ret >= out_buffer[5])
+                        if (out_buffer[4] == 0xDA && out_buffer[5] == Definitions.HEADER_SIZE && ret >= out_buffer[5])
                         {
                             MessageBox.Show("Ok!");
                         }
@@ -1058,13 +1058,13 @@ namespace ACCESS_TEST
                 return;
 
             //Get Device Id (tHead = 0x10)
-            byte[] buffer = new byte[6];
-            buffer[0] = 0x55; //Fixed Character
-            buffer[1] = 0x55; //Fixed Character
-            buffer[2] = 0xCC; //Fixed Character
-            buffer[3] = 0xCC; //Fixed Character
+            byte[] buffer = new byte[Definitions.HEADER_SIZE];
+            buffer[0] = Definitions.PREAMBULE_0; //Fixed Character
+            buffer[1] = Definitions.PREAMBULE_1; //Fixed Character
+            buffer[2] = Definitions.PREAMBULE_2; //Fixed Character
+            buffer[3] = Definitions.PREAMBULE_3; //Fixed Character
             buffer[4] = 0x10; //tHead
-            buffer[5] = 0x06; //length
+            buffer[5] = Definitions.HEADER_SIZE; //length
 
             //SendToServer
             tcpClient.Client.Send(buffer);
@@ -1073,7 +1073,7 @@ namespace ACCESS_TEST
             {
                 byte[] out_buffer = new byte[64];
                 var ret = tcpClient.Client.Receive(out_buffer);
-                if (ret >= 6 && out_buffer[0] == 0x55 && out_buffer[1] == 0x55 && out_buffer[2] == 0xCC && out_buffer[3] == 0xCC)
+                if (ret >= Definitions.HEADER_SIZE && out_buffer[0] == Definitions.PREAMBULE_0 && out_buffer[1] == Definitions.PREAMBULE_1 && out_buffer[2] == Definitions.PREAMBULE_2 && out_buffer[3] == Definitions.PREAMBULE_3)
                 {
                     // This reply uses 0x30 for request 0x10, and 0x31 acknowledges 0x11. These
                     // pairs differ by 0x20, not by the 0x40 used for the other commands.
@@ -1147,10 +1147,10 @@ namespace ACCESS_TEST
                 //Set Device Id (tHead = 0x11)
                 byte []buffer = new byte[20];
                 Array.Clear(buffer, 0, buffer.Length);
-                buffer[0] = 0x55; //Fixed Character
-                buffer[1] = 0x55; //Fixed Character
-                buffer[2] = 0xCC; //Fixed Character
-                buffer[3] = 0xCC; //Fixed Character
+                buffer[0] = Definitions.PREAMBULE_0; //Fixed Character
+                buffer[1] = Definitions.PREAMBULE_1; //Fixed Character
+                buffer[2] = Definitions.PREAMBULE_2; //Fixed Character
+                buffer[3] = Definitions.PREAMBULE_3; //Fixed Character
                 buffer[4] = 0x11; //tHead
                 buffer[5] = 0x14; //length
                 
@@ -1175,9 +1175,9 @@ namespace ACCESS_TEST
                 {
                     byte[] out_buffer = new byte[32];
                     var ret = tcpClient.Client.Receive(out_buffer);
-                    if (ret >= 6 && out_buffer[0] == 0x55 && out_buffer[1] == 0x55 && out_buffer[2] == 0xCC && out_buffer[3] == 0xCC)
+                    if (ret >= Definitions.HEADER_SIZE && out_buffer[0] == Definitions.PREAMBULE_0 && out_buffer[1] == Definitions.PREAMBULE_1 && out_buffer[2] == Definitions.PREAMBULE_2 && out_buffer[3] == Definitions.PREAMBULE_3)
                     {
-                        if (out_buffer[4] == 0x31 && out_buffer[5] == 6 && ret >= out_buffer[5])
+                        if (out_buffer[4] == 0x31 && out_buffer[5] == Definitions.HEADER_SIZE && ret >= out_buffer[5])
                         {
                             MessageBox.Show("Ok!");
                         }
@@ -1201,13 +1201,13 @@ namespace ACCESS_TEST
                 return;
 
             //Get Counts (tHead = 0x6D)
-            byte[] buffer = new byte[6];
-            buffer[0] = 0x55; //Fixed Character
-            buffer[1] = 0x55; //Fixed Character
-            buffer[2] = 0xCC; //Fixed Character
-            buffer[3] = 0xCC; //Fixed Character
+            byte[] buffer = new byte[Definitions.HEADER_SIZE];
+            buffer[0] = Definitions.PREAMBULE_0; //Fixed Character
+            buffer[1] = Definitions.PREAMBULE_1; //Fixed Character
+            buffer[2] = Definitions.PREAMBULE_2; //Fixed Character
+            buffer[3] = Definitions.PREAMBULE_3; //Fixed Character
             buffer[4] = 0x6D; //tHead
-            buffer[5] = 0x06; //length
+            buffer[5] = Definitions.HEADER_SIZE; //length
 
             //SendToServer
             tcpClient.Client.Send(buffer);
@@ -1216,7 +1216,7 @@ namespace ACCESS_TEST
             {
                 byte[] out_buffer = new byte[32];
                 var ret = tcpClient.Client.Receive(out_buffer);
-                if (ret >= 6 && out_buffer[0] == 0x55 && out_buffer[1] == 0x55 && out_buffer[2] == 0xCC && out_buffer[3] == 0xCC)
+                if (ret >= Definitions.HEADER_SIZE && out_buffer[0] == Definitions.PREAMBULE_0 && out_buffer[1] == Definitions.PREAMBULE_1 && out_buffer[2] == Definitions.PREAMBULE_2 && out_buffer[3] == Definitions.PREAMBULE_3)
                 {
                     // The 0xAD reply is 14 bytes: a 16-bit ID count at 6, a 16-bit group count at
                     // 8 and a 32-bit log count at 10 to 13.

@@ -39,8 +39,8 @@ namespace ACCESS_TEST
             for (int reader = 0; reader < 32; reader++)
             {
                 byte[] outBuffer = {
-                    0x55, 0x55,
-                    0xCC, 0xCC,
+                    Definitions.PREAMBULE_0, Definitions.PREAMBULE_1,
+                    Definitions.PREAMBULE_2, Definitions.PREAMBULE_3,
                     0x67,
                     
                     0x07,
@@ -59,7 +59,7 @@ namespace ACCESS_TEST
                     // Every frame starts with 55 55 CC CC, then a command byte, then a length
                     // byte. Replies shorter than 6 bytes or with another header abort the rest of
                     // the scan.
-                    if (bytes >= 6 && inBuffer[0] == 0x55 && inBuffer[1] == 0x55 && inBuffer[2] == 0xCC && inBuffer[3] == 0xCC)
+                    if (bytes >= Definitions.HEADER_SIZE && inBuffer[0] == Definitions.PREAMBULE_0 && inBuffer[1] == Definitions.PREAMBULE_1 && inBuffer[2] == Definitions.PREAMBULE_2 && inBuffer[3] == Definitions.PREAMBULE_3)
                     {
                         // The reply must be 0xA7 with byte 5 equal to 0x14 (20). Fields are read
                         // up to offset 19, so a reply of at least 20 bytes is required before
@@ -122,8 +122,8 @@ namespace ACCESS_TEST
             // command, length and 14 field bytes. The field order must match the read reply's
             // offsets 6–19.
             byte[] outBuffer = {
-                0x55, 0x55,
-                0xCC, 0xCC,
+                Definitions.PREAMBULE_0, Definitions.PREAMBULE_1,
+                Definitions.PREAMBULE_2, Definitions.PREAMBULE_3,
                 0x68,
                 
                 0x14,
@@ -148,7 +148,7 @@ namespace ACCESS_TEST
             {
                 byte[] inBuffer = new byte[32];
                 int bytes = form1.tcpClient.Client.Receive(inBuffer);
-                if (bytes >= 6 && inBuffer[0] == 0x55 && inBuffer[1] == 0x55 && inBuffer[2] == 0xCC && inBuffer[3] == 0xCC)
+                if (bytes >= Definitions.HEADER_SIZE && inBuffer[0] == Definitions.PREAMBULE_0 && inBuffer[1] == Definitions.PREAMBULE_1 && inBuffer[2] == Definitions.PREAMBULE_2 && inBuffer[3] == Definitions.PREAMBULE_3)
                 {
                     // The write acknowledgement is 0xA8 with length 7, and byte 6 non-zero means
                     // success.
@@ -225,8 +225,8 @@ namespace ACCESS_TEST
 
                 byte[] password_array = BitConverter.GetBytes(password);
                 byte[] outBuffer = {
-                    0x55, 0x55,
-                    0xCC, 0xCC,
+                    Definitions.PREAMBULE_0, Definitions.PREAMBULE_1,
+                    Definitions.PREAMBULE_2, Definitions.PREAMBULE_3,
                     0x68,
                     
                     0x14,
@@ -251,7 +251,7 @@ namespace ACCESS_TEST
                 {
                     byte[] inBuffer = new byte[32];
                     int bytes = form1.tcpClient.Client.Receive(inBuffer);
-                    if (bytes >= 6 && inBuffer[0] == 0x55 && inBuffer[1] == 0x55 && inBuffer[2] == 0xCC && inBuffer[3] == 0xCC)
+                    if (bytes >= Definitions.HEADER_SIZE && inBuffer[0] == Definitions.PREAMBULE_0 && inBuffer[1] == Definitions.PREAMBULE_1 && inBuffer[2] == Definitions.PREAMBULE_2 && inBuffer[3] == Definitions.PREAMBULE_3)
                     {
                         if (inBuffer[4] == 0xA8 && inBuffer[5] == 0x07 && bytes >= inBuffer[5])
                         {

@@ -54,10 +54,10 @@ namespace ACCESS_TEST
             // Every packet starts with the header 55 55 CC CC, then the command byte, then a
             // length byte equal to the whole packet size (7 here).
             byte[] sendPacket = new byte[7];
-            sendPacket[0] = 0x55;
-            sendPacket[1] = 0x55;
-            sendPacket[2] = 0xCC;
-            sendPacket[3] = 0xCC;
+            sendPacket[0] = Definitions.PREAMBULE_0;
+            sendPacket[1] = Definitions.PREAMBULE_1;
+            sendPacket[2] = Definitions.PREAMBULE_2;
+            sendPacket[3] = Definitions.PREAMBULE_3;
             sendPacket[4] = 0x69;   //(byte)CMD;
             sendPacket[5] = 0x07;   //(byte)dataLen; number of fixed byte
             // A byte counter works here because the bound 255 stops it before it could wrap past
@@ -74,8 +74,8 @@ namespace ACCESS_TEST
                     // reply these forms accept (13).
                     byte[] M_Write_buffer = new byte[32];
                     int buffer_len = form1.tcpClient.Client.Receive(M_Write_buffer);
-                    if (buffer_len >= 6 && M_Write_buffer[0] == 0x55 && M_Write_buffer[1] == 0x55 &&
-                        M_Write_buffer[2] == 0xCC && M_Write_buffer[3] == 0xCC)
+                    if (buffer_len >= Definitions.HEADER_SIZE && M_Write_buffer[0] == Definitions.PREAMBULE_0 && M_Write_buffer[1] == Definitions.PREAMBULE_1 &&
+                        M_Write_buffer[2] == Definitions.PREAMBULE_2 && M_Write_buffer[3] == Definitions.PREAMBULE_3)
                     {
                         // The reply command is the request command plus 0x40 (0x69 -> 0xA9). Its
                         // length byte 10 covers header, command, length, level, counter_valid and
@@ -124,10 +124,10 @@ namespace ACCESS_TEST
             // Host byte order: 300 becomes 2C 01, matching how replies are decoded.
             byte[] tempBuffer = BitConverter.GetBytes(limit);
             byte[] sendPacket = new byte[10];
-            sendPacket[0] = 0x55;
-            sendPacket[1] = 0x55;
-            sendPacket[2] = 0xCC;
-            sendPacket[3] = 0xCC;
+            sendPacket[0] = Definitions.PREAMBULE_0;
+            sendPacket[1] = Definitions.PREAMBULE_1;
+            sendPacket[2] = Definitions.PREAMBULE_2;
+            sendPacket[3] = Definitions.PREAMBULE_3;
             sendPacket[4] = 0x6A;   //(byte)CMD;
             sendPacket[5] = 0x0A;   //(byte)dataLen; number of fixed byte
             // Level and counter_valid must be 0..255, or Convert.ToByte throws before anything is
@@ -141,8 +141,8 @@ namespace ACCESS_TEST
             {
                 byte[] M_Write_buffer = new byte[32];
                 int buffer_len = form1.tcpClient.Client.Receive(M_Write_buffer);
-                if (buffer_len >= 6 && M_Write_buffer[0] == 0x55 && M_Write_buffer[1] == 0x55 &&
-                    M_Write_buffer[2] == 0xCC && M_Write_buffer[3] == 0xCC)
+                if (buffer_len >= Definitions.HEADER_SIZE && M_Write_buffer[0] == Definitions.PREAMBULE_0 && M_Write_buffer[1] == Definitions.PREAMBULE_1 &&
+                    M_Write_buffer[2] == Definitions.PREAMBULE_2 && M_Write_buffer[3] == Definitions.PREAMBULE_3)
                 {
                     // 0x6A + 0x40 = 0xAA. The status reply is 7 bytes, with the status in byte 6.
                     if (M_Write_buffer[4] == 0xAA && M_Write_buffer[5] == 7 && buffer_len >= M_Write_buffer[5])
@@ -175,10 +175,10 @@ namespace ACCESS_TEST
                 return;
             }
             byte[] sendPacket = new byte[20];
-            sendPacket[0] = 0x55;
-            sendPacket[1] = 0x55;
-            sendPacket[2] = 0xCC;
-            sendPacket[3] = 0xCC;
+            sendPacket[0] = Definitions.PREAMBULE_0;
+            sendPacket[1] = Definitions.PREAMBULE_1;
+            sendPacket[2] = Definitions.PREAMBULE_2;
+            sendPacket[3] = Definitions.PREAMBULE_3;
             sendPacket[4] = 0x78;   //(byte)CMD;
             sendPacket[5] = 0x07;   //(byte)dataLen; number of fixed byte
             sendPacket[6] = Convert.ToByte(levelTextBox.Text);   //(byte)level;
@@ -188,8 +188,8 @@ namespace ACCESS_TEST
             {
                 byte[] M_Write_buffer = new byte[32];
                 int buffer_len = form1.tcpClient.Client.Receive(M_Write_buffer);
-                if (buffer_len >= 6 && M_Write_buffer[0] == 0x55 && M_Write_buffer[1] == 0x55 &&
-                    M_Write_buffer[2] == 0xCC && M_Write_buffer[3] == 0xCC)
+                if (buffer_len >= Definitions.HEADER_SIZE && M_Write_buffer[0] == Definitions.PREAMBULE_0 && M_Write_buffer[1] == Definitions.PREAMBULE_1 &&
+                    M_Write_buffer[2] == Definitions.PREAMBULE_2 && M_Write_buffer[3] == Definitions.PREAMBULE_3)
                 {
                     // 0x78 + 0x40 = 0xB8. The 9-byte reply carries the level in byte 6 and a
                     // two-byte counter in bytes 7-8.

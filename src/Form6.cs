@@ -75,10 +75,10 @@ namespace ACCESS_TEST
             for (int i = 0; i < num; i++)
             {
                 byte[] sendPacket = new byte[7];
-                sendPacket[0] = 0x55;
-                sendPacket[1] = 0x55;
-                sendPacket[2] = 0xCC;
-                sendPacket[3] = 0xCC;
+                sendPacket[0] = Definitions.PREAMBULE_0;
+                sendPacket[1] = Definitions.PREAMBULE_1;
+                sendPacket[2] = Definitions.PREAMBULE_2;
+                sendPacket[3] = Definitions.PREAMBULE_3;
                 sendPacket[4] = 0x6B;   //(byte)CMD;
                 // The length byte is the whole packet size, the same framing Form5 uses.
                 sendPacket[5] = 0x07;   //(byte)dataLen; number of fixed byte
@@ -89,8 +89,8 @@ namespace ACCESS_TEST
                 {
                     byte[] M_Write_buffer = new byte[32];
                     int buffer_len = form1.tcpClient.Client.Receive(M_Write_buffer);
-                    if (buffer_len >= 6 && M_Write_buffer[0] == 0x55 && M_Write_buffer[1] == 0x55 &&
-                        M_Write_buffer[2] == 0xCC && M_Write_buffer[3] == 0xCC)
+                    if (buffer_len >= Definitions.HEADER_SIZE && M_Write_buffer[0] == Definitions.PREAMBULE_0 && M_Write_buffer[1] == Definitions.PREAMBULE_1 &&
+                        M_Write_buffer[2] == Definitions.PREAMBULE_2 && M_Write_buffer[3] == Definitions.PREAMBULE_3)
                     {
                         // 0x6B + 0x40 = 0xAB. The 13-byte reply holds iso and six one-byte
                         // settings in bytes 6..12, in the same order as the set packet.
@@ -133,10 +133,10 @@ namespace ACCESS_TEST
         {
             if (form1.tcpClient == null || !form1.tcpClient.Connected) return;
             byte[] sendPacket = new byte[13];
-            sendPacket[0] = 0x55;
-            sendPacket[1] = 0x55;
-            sendPacket[2] = 0xCC;
-            sendPacket[3] = 0xCC;
+            sendPacket[0] = Definitions.PREAMBULE_0;
+            sendPacket[1] = Definitions.PREAMBULE_1;
+            sendPacket[2] = Definitions.PREAMBULE_2;
+            sendPacket[3] = Definitions.PREAMBULE_3;
             sendPacket[4] = 0x6C;   //(byte)CMD;
             sendPacket[5] = 0x0D;   //(byte)dataLen; number of fixed byte
             // Each field must parse as 0..255; otherwise a message is shown and nothing is sent.
@@ -162,8 +162,8 @@ namespace ACCESS_TEST
             {
                 byte[] M_Write_buffer = new byte[32];
                 int buffer_len = form1.tcpClient.Client.Receive(M_Write_buffer);
-                if (buffer_len >= 6 && M_Write_buffer[0] == 0x55 && M_Write_buffer[1] == 0x55 &&
-                    M_Write_buffer[2] == 0xCC && M_Write_buffer[3] == 0xCC)
+                if (buffer_len >= Definitions.HEADER_SIZE && M_Write_buffer[0] == Definitions.PREAMBULE_0 && M_Write_buffer[1] == Definitions.PREAMBULE_1 &&
+                    M_Write_buffer[2] == Definitions.PREAMBULE_2 && M_Write_buffer[3] == Definitions.PREAMBULE_3)
                 {
                     // 0xAC answers 0x6C. The 7-byte reply carries the status in byte 6.
                     if (M_Write_buffer[4] == 0xAC && M_Write_buffer[5] == 7 && buffer_len >= M_Write_buffer[5])

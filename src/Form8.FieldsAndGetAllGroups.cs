@@ -319,7 +319,7 @@ namespace ACCESS_TEST {
             // earlier, either when a reply carries a count of zero or when any error or timeout
             // returns from the handler.
             for (int index = 0; index < 1000; index++) {
-                byte[] sendDataList = { 0x55, 0x55, 0xcc, 0xcc,
+                byte[] sendDataList = { Definitions.PREAMBULE_0, Definitions.PREAMBULE_1, Definitions.PREAMBULE_2, Definitions.PREAMBULE_3,
                                         0x74, 0x08, 0x00, 0x00};
                 // Byte 6 is 0 only on the first request of a run and 1 on every later one, so the
                 // controller receives a distinct first request followed by repeated next requests.
@@ -339,9 +339,9 @@ namespace ACCESS_TEST {
                     // Every reply must begin with the same 55 55 cc cc marker as the request.
                     // Anything shorter than 6 bytes cannot hold the marker, the command byte and
                     // the length byte.
-                    if (length >= 0x06 &&
-                        receiveDataList[0] == 0x55 && receiveDataList[1] == 0x55 &&
-                        receiveDataList[2] == 0xcc && receiveDataList[3] == 0xcc) {
+                    if (length >= Definitions.HEADER_SIZE &&
+                        receiveDataList[0] == Definitions.PREAMBULE_0 && receiveDataList[1] == Definitions.PREAMBULE_1 &&
+                        receiveDataList[2] == Definitions.PREAMBULE_2 && receiveDataList[3] == Definitions.PREAMBULE_3) {
                         // 0xb4 is the only reply command accepted here. Any other command, or a
                         // length byte other than 0x09 or 0xf0, ends the whole run with a message.
                         if (receiveDataList[4] == 0xb4 &&

@@ -19,10 +19,10 @@ namespace ACCESS_TEST
             for (int i = 0; i < 32; i++)
             {
                 Byte[] msg = new Byte[7];
-                msg[0] = 0x55;
-                msg[1] = 0x55;
-                msg[2] = 0xCC;
-                msg[3] = 0xCC;
+                msg[0] = Definitions.PREAMBULE_0;
+                msg[1] = Definitions.PREAMBULE_1;
+                msg[2] = Definitions.PREAMBULE_2;
+                msg[3] = Definitions.PREAMBULE_3;
                 msg[4] = 0x95;
                 // Byte 5 carries the total frame length, 7 here: four header bytes, command,
                 // length and the schedule index.
@@ -37,9 +37,9 @@ namespace ACCESS_TEST
                     // A single Receive is assumed to return the whole reply; a reply split across
                     // reads fails the length check below and ends the loop.
                     int recv_bytes = form1.tcpClient.Client.Receive(recv_data);
-                    if (recv_bytes >= 6)
+                    if (recv_bytes >= Definitions.HEADER_SIZE)
                     {
-                        if (recv_data[0] == 0x55 && recv_data[1] == 0x55 && recv_data[2] == 0xCC && recv_data[3] == 0xCC)
+                        if (recv_data[0] == Definitions.PREAMBULE_0 && recv_data[1] == Definitions.PREAMBULE_1 && recv_data[2] == Definitions.PREAMBULE_2 && recv_data[3] == Definitions.PREAMBULE_3)
                         {
                             // The reply must carry command 0xD5 with a declared length of 236, and
                             // at least that many bytes must have arrived, so every offset read

@@ -19,10 +19,10 @@ namespace ACCESS_TEST
 						// out as zeros. The branches below never clear bytes themselves.
 						Byte[] outBytes = new byte[235];
 
-						outBytes[0] = 0x55;
-						outBytes[1] = 0x55;
-						outBytes[2] = 0xCC;
-						outBytes[3] = 0xCC;
+						outBytes[0] = Definitions.PREAMBULE_0;
+						outBytes[1] = Definitions.PREAMBULE_1;
+						outBytes[2] = Definitions.PREAMBULE_2;
+						outBytes[3] = Definitions.PREAMBULE_3;
 						outBytes[4] = 0x73;
 						outBytes[5] = 0xEB;
 
@@ -706,7 +706,7 @@ namespace ACCESS_TEST
 								// The reply must start with the same 55 55 CC CC header as the
 								// request. Anything shorter than 6 bytes, or with a different
 								// header, is treated as a receive error.
-								if ((bytesReceived >= 6) && (inBytes[0] == 0x55) && (inBytes[1] == 0x55) && (inBytes[2] == 0xCC) && (inBytes[3] == 0xCC))
+								if ((bytesReceived >= Definitions.HEADER_SIZE) && (inBytes[0] == Definitions.PREAMBULE_0) && (inBytes[1] == Definitions.PREAMBULE_1) && (inBytes[2] == Definitions.PREAMBULE_2) && (inBytes[3] == Definitions.PREAMBULE_3))
 								{
 										// 0xB3 is accepted as the reply to command 0x73. Byte 5 is
 										// the reply length and must be exactly 10, and that many
@@ -750,16 +750,16 @@ namespace ACCESS_TEST
 						if (form1.tcpClient == null) return;
 						if (!form1.tcpClient.Connected) return;
 
-						Byte[] outBytes = new byte[6];
+						Byte[] outBytes = new byte[Definitions.HEADER_SIZE];
 
-						outBytes[0] = 0x55;
-						outBytes[1] = 0x55;
-						outBytes[2] = 0xCC;
-						outBytes[3] = 0xCC;
+						outBytes[0] = Definitions.PREAMBULE_0;
+						outBytes[1] = Definitions.PREAMBULE_1;
+						outBytes[2] = Definitions.PREAMBULE_2;
+						outBytes[3] = Definitions.PREAMBULE_3;
 						outBytes[4] = 0x75;
 						// The length byte is 6, matching this 6-byte frame, which carries only
 						// header, command and length.
-						outBytes[5] = 0x06;
+						outBytes[5] = Definitions.HEADER_SIZE;
 
 						form1.tcpClient.Client.Send(outBytes);
 
@@ -768,7 +768,7 @@ namespace ACCESS_TEST
 						{
 								Byte[] inBytes = new byte[32];
 								int bytesReceived = form1.tcpClient.Client.Receive(inBytes);
-								if ((bytesReceived >= 6) && (inBytes[0] == 0x55) && (inBytes[1] == 0x55) && (inBytes[2] == 0xCC) && (inBytes[3] == 0xCC))
+								if ((bytesReceived >= Definitions.HEADER_SIZE) && (inBytes[0] == Definitions.PREAMBULE_0) && (inBytes[1] == Definitions.PREAMBULE_1) && (inBytes[2] == Definitions.PREAMBULE_2) && (inBytes[3] == Definitions.PREAMBULE_3))
 								{
 										// 0xB5 is accepted as the reply to command 0x75, with a
 										// total length of exactly 8, so the count fits in bytes

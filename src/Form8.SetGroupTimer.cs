@@ -19,7 +19,7 @@ namespace ACCESS_TEST
             // slot whose flag is 0 goes out as zeros without being written.
             byte[] arrSendByte = new byte[235];
             // The controller's reply is checked for the same four header bytes.
-            arrSendByte[0] = 0x55; arrSendByte[1] = 0x55; arrSendByte[2] = 0xcc; arrSendByte[3] = 0xcc;
+            arrSendByte[0] = Definitions.PREAMBULE_0; arrSendByte[1] = Definitions.PREAMBULE_1; arrSendByte[2] = Definitions.PREAMBULE_2; arrSendByte[3] = Definitions.PREAMBULE_3;
             arrSendByte[4] = 0x96;      /* operationCode */
             // dataSize is the whole message length, header included, so it must match the array
             // size above. A longer layout would no longer fit in one byte past 255.
@@ -614,7 +614,7 @@ namespace ACCESS_TEST
                 recvBytesCount = form1.tcpClient.Client.Receive(arrRecvByte);
 
                 /* Checking received data */
-                if (recvBytesCount >= 6 && arrRecvByte[0] == 0x55 && arrRecvByte[1] == 0x55 && arrRecvByte[2] == 0xcc && arrRecvByte[3] == 0xcc)      /* Message received */
+                if (recvBytesCount >= Definitions.HEADER_SIZE && arrRecvByte[0] == Definitions.PREAMBULE_0 && arrRecvByte[1] == Definitions.PREAMBULE_1 && arrRecvByte[2] == Definitions.PREAMBULE_2 && arrRecvByte[3] == Definitions.PREAMBULE_3)      /* Message received */
                 {
                     // The reply must carry 214 (0xD6) in the operation byte and a dataSize of 8,
                     // and at least 8 bytes must have arrived so that bytes 6 and 7 are present.

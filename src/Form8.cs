@@ -27,10 +27,10 @@ namespace ACCESS_TEST
             // Request frame is 15 bytes: four header bytes, command 0x72, total length, reader
             // index, then an 8-byte name field that stays zero-padded when the name is shorter.
             byte[] sendbuf = new byte[8 + 7];
-            sendbuf[0] = 0x55;
-            sendbuf[1] = 0x55;
-            sendbuf[2] = 0xCC;
-            sendbuf[3] = 0xCC;
+            sendbuf[0] = Definitions.PREAMBULE_0;
+            sendbuf[1] = Definitions.PREAMBULE_1;
+            sendbuf[2] = Definitions.PREAMBULE_2;
+            sendbuf[3] = Definitions.PREAMBULE_3;
             sendbuf[4] = 0x72;
             sendbuf[5] = 8 + 7;
             sendbuf[6] = readerIndex;
@@ -50,7 +50,7 @@ namespace ACCESS_TEST
                 // A single Receive is taken as the whole reply; a frame split across reads fails
                 // the length check below.
                 int rlen = form1.tcpClient.Client.Receive(rcvBuf);
-                if (rlen >= 6 && rcvBuf[0] == 0x55 && rcvBuf[1] == 0x55 && rcvBuf[2] == 0xcc && rcvBuf[3] == 0xcc)
+                if (rlen >= Definitions.HEADER_SIZE && rcvBuf[0] == Definitions.PREAMBULE_0 && rcvBuf[1] == Definitions.PREAMBULE_1 && rcvBuf[2] == Definitions.PREAMBULE_2 && rcvBuf[3] == Definitions.PREAMBULE_3)
                 {
                     // The reply must be command 0xB2 with a declared length of 0xEE (238), and at
                     // least that many bytes must have arrived. The last byte read below is offset

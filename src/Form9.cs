@@ -73,7 +73,7 @@ namespace ACCESS_TEST
                     // fails the length check below.
                     int receivedSize = form1.tcpClient.Client.Receive(resultBuffer);
 
-                    if (receivedSize >= 6 &&
+                    if (receivedSize >= Definitions.HEADER_SIZE &&
                         resultBuffer[0] == Definitions.PREAMBULE_0 &&
                         resultBuffer[1] == Definitions.PREAMBULE_1 &&
                         resultBuffer[2] == Definitions.PREAMBULE_2 &&
@@ -83,13 +83,13 @@ namespace ACCESS_TEST
                         // total, then n entries of a 4-byte counter plus SLogInfo (24 bytes), with
                         // n from 0 to 6. Example: n = 3 gives 11 + 3 * 28 = 95.
                         if (resultBuffer[4] == LogInfo.LogInfoId &&
-                            (resultBuffer[5] == 6 + 1 + 4 + 0 * (4 + LogInfo.SLogInfoSize) ||
-                            resultBuffer[5] == 6 + 1 + 4 + 1 * (4 + LogInfo.SLogInfoSize) ||
-                            resultBuffer[5] == 6 + 1 + 4 + 2 * (4 + LogInfo.SLogInfoSize) ||
-                            resultBuffer[5] == 6 + 1 + 4 + 3 * (4 + LogInfo.SLogInfoSize) ||
-                            resultBuffer[5] == 6 + 1 + 4 + 4 * (4 + LogInfo.SLogInfoSize) ||
-                            resultBuffer[5] == 6 + 1 + 4 + 5 * (4 + LogInfo.SLogInfoSize) ||
-                            resultBuffer[5] == 6 + 1 + 4 + 6 * (4 + LogInfo.SLogInfoSize)) &&
+                            (resultBuffer[5] == Definitions.HEADER_SIZE + 1 + 4 + 0 * (4 + LogInfo.SLogInfoSize) ||
+                            resultBuffer[5] == Definitions.HEADER_SIZE + 1 + 4 + 1 * (4 + LogInfo.SLogInfoSize) ||
+                            resultBuffer[5] == Definitions.HEADER_SIZE + 1 + 4 + 2 * (4 + LogInfo.SLogInfoSize) ||
+                            resultBuffer[5] == Definitions.HEADER_SIZE + 1 + 4 + 3 * (4 + LogInfo.SLogInfoSize) ||
+                            resultBuffer[5] == Definitions.HEADER_SIZE + 1 + 4 + 4 * (4 + LogInfo.SLogInfoSize) ||
+                            resultBuffer[5] == Definitions.HEADER_SIZE + 1 + 4 + 5 * (4 + LogInfo.SLogInfoSize) ||
+                            resultBuffer[5] == Definitions.HEADER_SIZE + 1 + 4 + 6 * (4 + LogInfo.SLogInfoSize)) &&
                             receivedSize >= resultBuffer[5])
                         {
                             // Byte 6 is used as the number of entries in this reply; zero ends the
@@ -199,7 +199,7 @@ namespace ACCESS_TEST
             if (form1.tcpClient == null || !form1.tcpClient.Connected)
                 return;
 
-            byte[] cmdBuffer = new byte[6];
+            byte[] cmdBuffer = new byte[Definitions.HEADER_SIZE];
             cmdBuffer[0] = Definitions.PREAMBULE_0;
             cmdBuffer[1] = Definitions.PREAMBULE_1;
             cmdBuffer[2] = Definitions.PREAMBULE_2;
@@ -207,7 +207,7 @@ namespace ACCESS_TEST
             // Command 119 and reply 183 are used here directly, not ResetLogs.ResetLogsId or
             // ResetLogsResponseId. Only the reply size comes from ResetLogs.
             cmdBuffer[4] = 119; // reset_logs
-            cmdBuffer[5] = 6;
+            cmdBuffer[5] = Definitions.HEADER_SIZE;
 
             form1.tcpClient.Client.Send(cmdBuffer);
             if (form1.tcpClient.Client.Poll(1000 * 3000, SelectMode.SelectRead))
@@ -215,7 +215,7 @@ namespace ACCESS_TEST
                 byte[] resultBuffer = new byte[32];
                 int receivedSize = form1.tcpClient.Client.Receive(resultBuffer);
 
-                if (receivedSize >= 6 &&
+                if (receivedSize >= Definitions.HEADER_SIZE &&
                     resultBuffer[0] == Definitions.PREAMBULE_0 &&
                     resultBuffer[1] == Definitions.PREAMBULE_1 &&
                     resultBuffer[2] == Definitions.PREAMBULE_2 &&
@@ -224,7 +224,7 @@ namespace ACCESS_TEST
                     // Expected reply: the 6-byte header plus a 4-byte Int32 count, 10 bytes in
                     // all.
                     if (resultBuffer[4] == 183 &&
-                        resultBuffer[5] == ResetLogs.SResetLogsResponseSize + 6 &&
+                        resultBuffer[5] == ResetLogs.SResetLogsResponseSize + Definitions.HEADER_SIZE &&
                         receivedSize >= resultBuffer[5])
                     {
                         int logCount = BitConverter.ToInt32(resultBuffer, 6);

@@ -256,13 +256,13 @@ namespace ACCESS_TEST
             sDeviceMessage = new SDeviceMessage();
             if (Settings.GetSDeviceMessage(GetDeviceIp(), GetDeviceId(), sDeviceMessage) != 0)
             {
-                if (sDeviceMessage.message != null && sDeviceMessage.message.Length >= 6)
+                if (sDeviceMessage.message != null && sDeviceMessage.message.Length >= Definitions.HEADER_SIZE)
                 {
                     // A queued message must start with 55 55 cc cc, and its byte 5 must equal its
                     // whole length, the same framing the parser expects. Anything else is logged
                     // as a send error and never sent.
-                    if (sDeviceMessage.message[0] == 0x55 && sDeviceMessage.message[1] == 0x55 &&
-                        sDeviceMessage.message[2] == 0xcc && sDeviceMessage.message[3] == 0xcc &&
+                    if (sDeviceMessage.message[0] == Definitions.PREAMBULE_0 && sDeviceMessage.message[1] == Definitions.PREAMBULE_1 &&
+                        sDeviceMessage.message[2] == Definitions.PREAMBULE_2 && sDeviceMessage.message[3] == Definitions.PREAMBULE_3 &&
                         sDeviceMessage.message[5] == sDeviceMessage.message.Length)
                     {
                         sDeviceMessage.timeStamp = timeNow;
@@ -396,7 +396,7 @@ namespace ACCESS_TEST
             {
                 // The expected length is the 6 payload header bytes (4 magic, id, length) plus the
                 // structure size. Frames with any other length are ignored without a reply.
-                if (dataBuffer[14] != (6 + LogExtAndLogInfo.SLogExtAndLogInfoSize))
+                if (dataBuffer[14] != (Definitions.HEADER_SIZE + LogExtAndLogInfo.SLogExtAndLogInfoSize))
                     return;
                 LogExtAndLogInfo.SLogExtAndLogInfo sLogExtAndLogInfo =
                     LogExtAndLogInfo.FromBytesSLogExtAndLogInfo(dataBuffer, 15);
@@ -525,7 +525,7 @@ namespace ACCESS_TEST
             else
             {
                 if (dataBuffer[13] == ResetLogs.ResetLogsResponseId &&
-                    dataBuffer[14] == (6 + ResetLogs.SResetLogsResponseSize))
+                    dataBuffer[14] == (Definitions.HEADER_SIZE + ResetLogs.SResetLogsResponseSize))
                 {
                     ResetLogs.SResetLogsResponse sResetLogsResponse =
                         ResetLogs.FromBytesSResetLogsResponse(dataBuffer, 15);
@@ -535,7 +535,7 @@ namespace ACCESS_TEST
                         " ResetLogs ok, LogCount:" + sResetLogsResponse.logCount);
                 }
                 else if (dataBuffer[13] == GetTime.GetTimeResponseId &&
-                        dataBuffer[14] == (6 + GetTime.SGetTimeResponseSize))
+                        dataBuffer[14] == (Definitions.HEADER_SIZE + GetTime.SGetTimeResponseSize))
                 {
                     GetTime.SGetTimeResponse sGetTimeResponse =
                         GetTime.FromBytesSGetTimeResponse(dataBuffer, 15);
@@ -547,7 +547,7 @@ namespace ACCESS_TEST
                         sGetTimeResponse.hrs + ":" + sGetTimeResponse.min + ":" + sGetTimeResponse.sec);
                 }
                 else if (dataBuffer[13] == SetTime.SetTimeResponseId &&
-                        dataBuffer[14] == (6 + SetTime.SSetTimeResponseSize))
+                        dataBuffer[14] == (Definitions.HEADER_SIZE + SetTime.SSetTimeResponseSize))
                 {
                     // A successful reply restarts the clock-set interval from the time of the
                     // reply.

@@ -205,14 +205,14 @@ namespace ACCESS_TEST
 
                 queueMsg.ipAddress = broadcastAddress;
 
-                queueMsg.buffer = new byte[6];
+                queueMsg.buffer = new byte[Definitions.HEADER_SIZE];
 
-                queueMsg.buffer[0] = 0x55;
-                queueMsg.buffer[1] = 0x55;
-                queueMsg.buffer[2] = 0xCC;
-                queueMsg.buffer[3] = 0xCC;
+                queueMsg.buffer[0] = Definitions.PREAMBULE_0;
+                queueMsg.buffer[1] = Definitions.PREAMBULE_1;
+                queueMsg.buffer[2] = Definitions.PREAMBULE_2;
+                queueMsg.buffer[3] = Definitions.PREAMBULE_3;
                 queueMsg.buffer[4] = 0x12;
-                queueMsg.buffer[5] = 0x06;
+                queueMsg.buffer[5] = Definitions.HEADER_SIZE;
 
                 msgQueue.Enqueue(queueMsg);
             }
@@ -244,10 +244,10 @@ namespace ACCESS_TEST
 
                 queueMsg.buffer = new byte[7];
 
-                queueMsg.buffer[0] = 0x55;
-                queueMsg.buffer[1] = 0x55;
-                queueMsg.buffer[2] = 0xCC;
-                queueMsg.buffer[3] = 0xCC;
+                queueMsg.buffer[0] = Definitions.PREAMBULE_0;
+                queueMsg.buffer[1] = Definitions.PREAMBULE_1;
+                queueMsg.buffer[2] = Definitions.PREAMBULE_2;
+                queueMsg.buffer[3] = Definitions.PREAMBULE_3;
                 queueMsg.buffer[4] = 0x40;
                 queueMsg.buffer[5] = 0x07;
                 queueMsg.buffer[6] = 0;
@@ -292,10 +292,10 @@ namespace ACCESS_TEST
 
             queueMsg.buffer = new byte[7];
 
-            queueMsg.buffer[0] = 0x55;
-            queueMsg.buffer[1] = 0x55;
-            queueMsg.buffer[2] = 0xCC;
-            queueMsg.buffer[3] = 0xCC;
+            queueMsg.buffer[0] = Definitions.PREAMBULE_0;
+            queueMsg.buffer[1] = Definitions.PREAMBULE_1;
+            queueMsg.buffer[2] = Definitions.PREAMBULE_2;
+            queueMsg.buffer[3] = Definitions.PREAMBULE_3;
             queueMsg.buffer[4] = 0x13;
             queueMsg.buffer[5] = 0x07;
             queueMsg.buffer[6] = (byte)resetMemory;
@@ -330,14 +330,14 @@ namespace ACCESS_TEST
                 queueMsg.ipAddress = IPAddress.Parse(ipStr);
             }
 
-            queueMsg.buffer = new byte[6];
+            queueMsg.buffer = new byte[Definitions.HEADER_SIZE];
 
-            queueMsg.buffer[0] = 0x55;
-            queueMsg.buffer[1] = 0x55;
-            queueMsg.buffer[2] = 0xCC;
-            queueMsg.buffer[3] = 0xCC;
-            queueMsg.buffer[4] = 0x10;
-            queueMsg.buffer[5] = 0x06;
+            queueMsg.buffer[0] = Definitions.PREAMBULE_0;
+            queueMsg.buffer[1] = Definitions.PREAMBULE_1;
+            queueMsg.buffer[2] = Definitions.PREAMBULE_2;
+            queueMsg.buffer[3] = Definitions.PREAMBULE_3;
+            queueMsg.buffer[4] = LogExtInfo.LogExtInfoCmdId;
+            queueMsg.buffer[5] = Definitions.HEADER_SIZE;
 
             msgQueue.Enqueue(queueMsg);
 
@@ -373,14 +373,14 @@ namespace ACCESS_TEST
                 queueMsg.ipAddress = IPAddress.Parse(ipStr);
             }
 
-            queueMsg.buffer = new byte[6];
+            queueMsg.buffer = new byte[Definitions.HEADER_SIZE];
 
-            queueMsg.buffer[0] = 0x55;
-            queueMsg.buffer[1] = 0x55;
-            queueMsg.buffer[2] = 0xCC;
-            queueMsg.buffer[3] = 0xCC;
+            queueMsg.buffer[0] = Definitions.PREAMBULE_0;
+            queueMsg.buffer[1] = Definitions.PREAMBULE_1;
+            queueMsg.buffer[2] = Definitions.PREAMBULE_2;
+            queueMsg.buffer[3] = Definitions.PREAMBULE_3;
             queueMsg.buffer[4] = 0x11;
-            queueMsg.buffer[5] = 0x06;
+            queueMsg.buffer[5] = Definitions.HEADER_SIZE;
 
             msgQueue.Enqueue(queueMsg);
 
@@ -414,10 +414,10 @@ namespace ACCESS_TEST
                 // DHCP flag at 50.
                 queueMsg.buffer = new byte[51];
 
-                queueMsg.buffer[0] = 0x55;
-                queueMsg.buffer[1] = 0x55;
-                queueMsg.buffer[2] = 0xCC;
-                queueMsg.buffer[3] = 0xCC;
+                queueMsg.buffer[0] = Definitions.PREAMBULE_0;
+                queueMsg.buffer[1] = Definitions.PREAMBULE_1;
+                queueMsg.buffer[2] = Definitions.PREAMBULE_2;
+                queueMsg.buffer[3] = Definitions.PREAMBULE_3;
                 queueMsg.buffer[4] = 0x42;
                 queueMsg.buffer[5] = 51;
 
@@ -506,10 +506,10 @@ namespace ACCESS_TEST
             // than by IP.
             queueMsg.buffer = new byte[17];
 
-            queueMsg.buffer[0] = 0x55;
-            queueMsg.buffer[1] = 0x55;
-            queueMsg.buffer[2] = 0xCC;
-            queueMsg.buffer[3] = 0xCC;
+            queueMsg.buffer[0] = Definitions.PREAMBULE_0;
+            queueMsg.buffer[1] = Definitions.PREAMBULE_1;
+            queueMsg.buffer[2] = Definitions.PREAMBULE_2;
+            queueMsg.buffer[3] = Definitions.PREAMBULE_3;
             queueMsg.buffer[4] = 0x44;
             queueMsg.buffer[5] = 17;
 
@@ -566,11 +566,11 @@ namespace ACCESS_TEST
                 // A fixed 50-byte test record sent as-is. Byte 5 holds its length, 50.
                 queueMsg.buffer = new byte[50];
 
-                queueMsg.buffer[0] = 0x55;
-                queueMsg.buffer[1] = 0x55;
-                queueMsg.buffer[2] = 0xCC;
-                queueMsg.buffer[3] = 0xCC;
-                queueMsg.buffer[4] = 0x15;
+                queueMsg.buffer[0] = Definitions.PREAMBULE_0;
+                queueMsg.buffer[1] = Definitions.PREAMBULE_1;
+                queueMsg.buffer[2] = Definitions.PREAMBULE_2;
+                queueMsg.buffer[3] = Definitions.PREAMBULE_3;
+                queueMsg.buffer[4] = LogExtInfo.LogExtInfoId;
                 queueMsg.buffer[5] = 50;
                 queueMsg.buffer[6] = 0x01;
                 queueMsg.buffer[7] = 0x00;
@@ -759,7 +759,7 @@ namespace ACCESS_TEST
                                     detectedResetPacket = true;
                                 }
                                 else
-                                if (queueMsg.buffer[4] == 0x10)
+                                if (queueMsg.buffer[4] == LogExtInfo.LogExtInfoCmdId)
                                 {
                                     detectedGetLogPacket = true;
                                 }
@@ -779,7 +779,7 @@ namespace ACCESS_TEST
                                     detectedResetMACAddressPacket = true;
                                 }
                                 else
-                                if (queueMsg.buffer[4] == 0x15)
+                                if (queueMsg.buffer[4] == LogExtInfo.LogExtInfoId)
                                 {
                                     detectedTestUdpPacket = true;
                                 }
@@ -801,14 +801,14 @@ namespace ACCESS_TEST
                 // IPAddress handling here is not caught and ends the worker thread.
                 if (detectedDiscoverPacket)
                 {
-                    byte[] sendData = new byte[6];
+                    byte[] sendData = new byte[Definitions.HEADER_SIZE];
 
-                    sendData[0] = 0x55;
-                    sendData[1] = 0x55;
-                    sendData[2] = 0xCC;
-                    sendData[3] = 0xCC;
+                    sendData[0] = Definitions.PREAMBULE_0;
+                    sendData[1] = Definitions.PREAMBULE_1;
+                    sendData[2] = Definitions.PREAMBULE_2;
+                    sendData[3] = Definitions.PREAMBULE_3;
                     sendData[4] = 0x12;
-                    sendData[5] = 0x06;
+                    sendData[5] = Definitions.HEADER_SIZE;
 
                     IPEndPoint sendIpEndPoint = new IPEndPoint(queueMsg.ipAddress, port);
 
@@ -829,10 +829,10 @@ namespace ACCESS_TEST
                 {
                     byte[] sendData = new byte[7];
 
-                    sendData[0] = 0x55;
-                    sendData[1] = 0x55;
-                    sendData[2] = 0xCC;
-                    sendData[3] = 0xCC;
+                    sendData[0] = Definitions.PREAMBULE_0;
+                    sendData[1] = Definitions.PREAMBULE_1;
+                    sendData[2] = Definitions.PREAMBULE_2;
+                    sendData[3] = Definitions.PREAMBULE_3;
                     sendData[4] = 0x40;
                     sendData[5] = 0x07;
                     sendData[6] = queueMsg.buffer[6];
@@ -850,10 +850,10 @@ namespace ACCESS_TEST
                 {
                     byte[] sendData = new byte[7];
 
-                    sendData[0] = 0x55;
-                    sendData[1] = 0x55;
-                    sendData[2] = 0xCC;
-                    sendData[3] = 0xCC;
+                    sendData[0] = Definitions.PREAMBULE_0;
+                    sendData[1] = Definitions.PREAMBULE_1;
+                    sendData[2] = Definitions.PREAMBULE_2;
+                    sendData[3] = Definitions.PREAMBULE_3;
                     sendData[4] = 0x13;
                     sendData[5] = 0x07;
                     sendData[6] = queueMsg.buffer[6];
@@ -867,14 +867,14 @@ namespace ACCESS_TEST
                 else
                 if (detectedGetLogPacket)
                 {
-                    byte[] sendData = new byte[6];
+                    byte[] sendData = new byte[Definitions.HEADER_SIZE];
 
-                    sendData[0] = 0x55;
-                    sendData[1] = 0x55;
-                    sendData[2] = 0xCC;
-                    sendData[3] = 0xCC;
-                    sendData[4] = 0x10;
-                    sendData[5] = 0x06;
+                    sendData[0] = Definitions.PREAMBULE_0;
+                    sendData[1] = Definitions.PREAMBULE_1;
+                    sendData[2] = Definitions.PREAMBULE_2;
+                    sendData[3] = Definitions.PREAMBULE_3;
+                    sendData[4] = LogExtInfo.LogExtInfoCmdId;
+                    sendData[5] = Definitions.HEADER_SIZE;
 
                     IPEndPoint sendIpEndPoint = new IPEndPoint(queueMsg.ipAddress, port);
 
@@ -885,14 +885,14 @@ namespace ACCESS_TEST
                 else
                 if (detectedGetIOPacket)
                 {
-                    byte[] sendData = new byte[6];
+                    byte[] sendData = new byte[Definitions.HEADER_SIZE];
 
-                    sendData[0] = 0x55;
-                    sendData[1] = 0x55;
-                    sendData[2] = 0xCC;
-                    sendData[3] = 0xCC;
+                    sendData[0] = Definitions.PREAMBULE_0;
+                    sendData[1] = Definitions.PREAMBULE_1;
+                    sendData[2] = Definitions.PREAMBULE_2;
+                    sendData[3] = Definitions.PREAMBULE_3;
                     sendData[4] = 0x11;
-                    sendData[5] = 0x06;
+                    sendData[5] = Definitions.HEADER_SIZE;
 
                     IPEndPoint sendIpEndPoint = new IPEndPoint(queueMsg.ipAddress, port);
 
@@ -951,17 +951,17 @@ namespace ACCESS_TEST
 
             // Every frame starts with the four-byte header 55 55 CC CC. Byte 4 is the command and
             // byte 5 is the total frame length, header included.
-            if ((receiveBuffer.Length >= 6) &&
-                (receiveBuffer[0] == 0x55) &&
-                (receiveBuffer[1] == 0x55) &&
-                (receiveBuffer[2] == 0xCC) &&
-                (receiveBuffer[3] == 0xCC))
+            if ((receiveBuffer.Length >= Definitions.HEADER_SIZE) &&
+                (receiveBuffer[0] == Definitions.PREAMBULE_0) &&
+                (receiveBuffer[1] == Definitions.PREAMBULE_1) &&
+                (receiveBuffer[2] == Definitions.PREAMBULE_2) &&
+                (receiveBuffer[3] == Definitions.PREAMBULE_3))
             {
                 // A reply is accepted only if its length byte equals the 6-byte header plus the
                 // record size, and the datagram is at least that long. A shorter or padded reply
                 // falls through to "Unknown data!".
                 if ((receiveBuffer[4] == LogExtInfo.LogExtInfoId) &&
-                    (receiveBuffer[5] == 6 + LogExtInfo.SLogExtInfoSize) &&
+                    (receiveBuffer[5] == Definitions.HEADER_SIZE + LogExtInfo.SLogExtInfoSize) &&
                     (receiveBuffer.Length >= receiveBuffer[5]))
                 {
                     LogExtInfo.SLogExtInfo sLogExtInfo =
