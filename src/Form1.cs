@@ -800,11 +800,11 @@ namespace ACCESS_TEST
                 // The name field is fixed at 16 bytes. A longer name is cut to 16 and a shorter
                 // one is padded with zeros, which the get handler then shows as spaces. Characters
                 // outside ASCII are encoded as '?'.
-                byte[] str = Encoding.ASCII.GetBytes(name);
+                byte[] nameBytes = Encoding.ASCII.GetBytes(name);
                 for (int i = 0; i < 16; i++)
                 {
-                    if (i < str.Length)
-                        buffer[14 + i] = str[i];
+                    if (i < nameBytes.Length)
+                        buffer[14 + i] = nameBytes[i];
                     else
                         buffer[14 + i] = 0;
                 }
@@ -1159,11 +1159,11 @@ namespace ACCESS_TEST
 
                 // Only 12 name bytes fit in the 20-byte frame (8..19). Longer names are cut and
                 // shorter ones are padded with zeros.
-                byte[] str = Encoding.ASCII.GetBytes(device_name_id);
+                byte[] nameBytes = Encoding.ASCII.GetBytes(device_name_id);
                 for (int i = 0; i < 12; i++)
                 {
-                    if (i < str.Length)
-                        buffer[8 + i] = str[i];
+                    if (i < nameBytes.Length)
+                        buffer[8 + i] = nameBytes[i];
                     else
                         buffer[8 + i] = 0;
                 }

@@ -44,7 +44,7 @@ namespace ACCESS_TEST
             this.discoverer2DataGridView.Refresh();
         }
 
-        private void AddUpdateRow(String[] column)
+        private void AddUpdateRow(String[] values)
         {
             bool isUpdated = false;
 
@@ -53,14 +53,14 @@ namespace ACCESS_TEST
                 // A row matches on the same Key and either the same MAC or a MAC equal to the edit
                 // box. After a Set changes a MAC, the device's reply then updates its old row
                 // instead of adding a second one.
-                if (column[1].Equals(discoverer2DataGridView.Rows[i].Cells[1].Value.ToString()) && (column[2].Equals(discoverer2DataGridView.Rows[i].Cells[2].Value.ToString()) || column[2].Equals(this.macAddressTextBox.Text)))
+                if (values[1].Equals(discoverer2DataGridView.Rows[i].Cells[1].Value.ToString()) && (values[2].Equals(discoverer2DataGridView.Rows[i].Cells[2].Value.ToString()) || values[2].Equals(this.macAddressTextBox.Text)))
                 {
                     isUpdated = true;
                     // Column 0 keeps the row's original number; only columns 1 to 7 are
                     // overwritten.
                     for (int j = 1; j < 8; j++)
                     {
-                        discoverer2DataGridView.Rows[i].Cells[j].Value = column[j];
+                        discoverer2DataGridView.Rows[i].Cells[j].Value = values[j];
                     }
                     break;
                 }
@@ -70,11 +70,11 @@ namespace ACCESS_TEST
             {
                 // A new row is numbered by the row count before the add, so numbers run 0, 1, 2 in
                 // arrival order.
-                column[0] = discoverer2DataGridView.Rows.Count.ToString();
+                values[0] = discoverer2DataGridView.Rows.Count.ToString();
                 // The row is filled before it is added: Mono's Rows.Add(values) selects the new
                 // row before it fills its cells, and the selection handler then reads null values.
                 DataGridViewRow row = new DataGridViewRow();
-                row.CreateCells(this.discoverer2DataGridView, column);
+                row.CreateCells(this.discoverer2DataGridView, values);
                 this.discoverer2DataGridView.Rows.Add(row);
             }
         }
@@ -84,19 +84,19 @@ namespace ACCESS_TEST
         /// through the main window before rows are touched (the grid has no handle, so no thread to
         /// ask, while this dialog is closed or still opening).
         /// </summary>
-        public void AddUpdateGrid(String[] column)
+        public void AddUpdateGrid(String[] values)
         {
             //Is this control on a different thread compared to the one this method was called on?
             if (this.form1.InvokeRequired)
             {
                 this.form1.Invoke((MethodInvoker)delegate
                 {
-                    AddUpdateRow(column);
+                    AddUpdateRow(values);
                 });
             }
             else
             {
-                AddUpdateRow(column);
+                AddUpdateRow(values);
             }
         }
 
@@ -175,9 +175,9 @@ namespace ACCESS_TEST
             {
                 // Text that is not a number gets the message; any whole number, not only 0 to 2,
                 // is passed on.
-                String mermoryResetVal = Interaction.InputBox("Memory Reset (0: False, 1: True, 2: Full reset)", "Reset with erasing memory", "0", -1, -1);
+                String memoryResetVal = Interaction.InputBox("Memory Reset (0: False, 1: True, 2: Full reset)", "Reset with erasing memory", "0", -1, -1);
                 int memoryReset;
-                if (!int.TryParse(mermoryResetVal, out memoryReset))
+                if (!int.TryParse(memoryResetVal, out memoryReset))
                 {
                     MessageBox.Show("Please enter a number(0, 1, 2)!");
                 }

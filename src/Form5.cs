@@ -72,22 +72,22 @@ namespace ACCESS_TEST
                 {
                     // Assumes one Receive returns the whole reply; 32 bytes covers the largest
                     // reply these forms accept (13).
-                    byte[] M_Write_buffer = new byte[32];
-                    int buffer_len = form1.tcpClient.Client.Receive(M_Write_buffer);
-                    if (buffer_len >= Definitions.HEADER_SIZE && M_Write_buffer[0] == Definitions.PREAMBULE_0 && M_Write_buffer[1] == Definitions.PREAMBULE_1 &&
-                        M_Write_buffer[2] == Definitions.PREAMBULE_2 && M_Write_buffer[3] == Definitions.PREAMBULE_3)
+                    byte[] receivePacket = new byte[32];
+                    int buffer_len = form1.tcpClient.Client.Receive(receivePacket);
+                    if (buffer_len >= Definitions.HEADER_SIZE && receivePacket[0] == Definitions.PREAMBULE_0 && receivePacket[1] == Definitions.PREAMBULE_1 &&
+                        receivePacket[2] == Definitions.PREAMBULE_2 && receivePacket[3] == Definitions.PREAMBULE_3)
                     {
                         // The reply command is the request command plus 0x40 (0x69 -> 0xA9). Its
                         // length byte 10 covers header, command, length, level, counter_valid and
                         // a two-byte limit.
-                        if (M_Write_buffer[4] == 0xA9 && M_Write_buffer[5] == 10 && buffer_len >= M_Write_buffer[5])
+                        if (receivePacket[4] == 0xA9 && receivePacket[5] == 10 && buffer_len >= receivePacket[5])
                         {
                             // Limit is read from bytes 8-9 in host byte order; on little-endian
                             // Windows, bytes 2C 01 give 300.
-                            ushort limit = BitConverter.ToUInt16(M_Write_buffer, 8);
+                            ushort limit = BitConverter.ToUInt16(receivePacket, 8);
                             // D3 pads the level to three digits, e.g. 7 -> "007".
-                            string tempStr = ("level:" + M_Write_buffer[6].ToString("D3"));
-                            tempStr += (", counter_valid:" + M_Write_buffer[7].ToString());
+                            string tempStr = ("level:" + receivePacket[6].ToString("D3"));
+                            tempStr += (", counter_valid:" + receivePacket[7].ToString());
                             tempStr += (", limit:" + limit.ToString());
                             infoRichTextBox.AppendText(tempStr + "\r\n");
                             infoRichTextBox.ScrollToCaret();
@@ -139,15 +139,15 @@ namespace ACCESS_TEST
             form1.tcpClient.Client.Send(sendPacket);
             if (form1.tcpClient.Client.Poll(3000000, SelectMode.SelectRead))
             {
-                byte[] M_Write_buffer = new byte[32];
-                int buffer_len = form1.tcpClient.Client.Receive(M_Write_buffer);
-                if (buffer_len >= Definitions.HEADER_SIZE && M_Write_buffer[0] == Definitions.PREAMBULE_0 && M_Write_buffer[1] == Definitions.PREAMBULE_1 &&
-                    M_Write_buffer[2] == Definitions.PREAMBULE_2 && M_Write_buffer[3] == Definitions.PREAMBULE_3)
+                byte[] receivePacket = new byte[32];
+                int buffer_len = form1.tcpClient.Client.Receive(receivePacket);
+                if (buffer_len >= Definitions.HEADER_SIZE && receivePacket[0] == Definitions.PREAMBULE_0 && receivePacket[1] == Definitions.PREAMBULE_1 &&
+                    receivePacket[2] == Definitions.PREAMBULE_2 && receivePacket[3] == Definitions.PREAMBULE_3)
                 {
                     // 0x6A + 0x40 = 0xAA. The status reply is 7 bytes, with the status in byte 6.
-                    if (M_Write_buffer[4] == 0xAA && M_Write_buffer[5] == 7 && buffer_len >= M_Write_buffer[5])
+                    if (receivePacket[4] == 0xAA && receivePacket[5] == 7 && buffer_len >= receivePacket[5])
                     {
-                        if (M_Write_buffer[6] != 0) MessageBox.Show("Ok!");
+                        if (receivePacket[6] != 0) MessageBox.Show("Ok!");
                         else MessageBox.Show("Set error!");
                     }
                     else
@@ -186,17 +186,17 @@ namespace ACCESS_TEST
             form1.tcpClient.Client.Send(sendPacket);
             if (form1.tcpClient.Client.Poll(3000000, SelectMode.SelectRead))
             {
-                byte[] M_Write_buffer = new byte[32];
-                int buffer_len = form1.tcpClient.Client.Receive(M_Write_buffer);
-                if (buffer_len >= Definitions.HEADER_SIZE && M_Write_buffer[0] == Definitions.PREAMBULE_0 && M_Write_buffer[1] == Definitions.PREAMBULE_1 &&
-                    M_Write_buffer[2] == Definitions.PREAMBULE_2 && M_Write_buffer[3] == Definitions.PREAMBULE_3)
+                byte[] receivePacket = new byte[32];
+                int buffer_len = form1.tcpClient.Client.Receive(receivePacket);
+                if (buffer_len >= Definitions.HEADER_SIZE && receivePacket[0] == Definitions.PREAMBULE_0 && receivePacket[1] == Definitions.PREAMBULE_1 &&
+                    receivePacket[2] == Definitions.PREAMBULE_2 && receivePacket[3] == Definitions.PREAMBULE_3)
                 {
                     // 0x78 + 0x40 = 0xB8. The 9-byte reply carries the level in byte 6 and a
                     // two-byte counter in bytes 7-8.
-                    if (M_Write_buffer[4] == 0xB8 && M_Write_buffer[5] == 9 && buffer_len >= M_Write_buffer[5])
+                    if (receivePacket[4] == 0xB8 && receivePacket[5] == 9 && buffer_len >= receivePacket[5])
                     {
-                        ushort counter = BitConverter.ToUInt16(M_Write_buffer, 7);
-                        string tempStr = ("level:" + M_Write_buffer[6].ToString());
+                        ushort counter = BitConverter.ToUInt16(receivePacket, 7);
+                        string tempStr = ("level:" + receivePacket[6].ToString());
                         tempStr += (", counter:" + counter.ToString());
                         infoRichTextBox.AppendText(tempStr + "\r\n");
                         infoRichTextBox.ScrollToCaret();

@@ -57,22 +57,22 @@ namespace ACCESS_TEST
         {
             infoRichTextBox.Clear();
             if (form1.tcpClient == null || !form1.tcpClient.Connected) return;
-            int num = 0;
+            int isoCount = 0;
             // Model tags are tested in order and the first match sets the input count: 2AV/2BV ->
             // 3, RAV/RBV -> 2, 16V -> 8, 16AV/16BV/16CV -> 9. An unknown model sends nothing.
             string devInfStr = form1.getDeviceFirmwareInfo();
-            if (devInfStr.IndexOf("2AV") >= 0 || devInfStr.IndexOf("2BV") >= 0) num = 3;
-            else if (devInfStr.IndexOf("RAV") >= 0 || devInfStr.IndexOf("RBV") >= 0) num = 2;
-            else if (devInfStr.IndexOf("16V") >= 0) num = 8;
+            if (devInfStr.IndexOf("2AV") >= 0 || devInfStr.IndexOf("2BV") >= 0) isoCount = 3;
+            else if (devInfStr.IndexOf("RAV") >= 0 || devInfStr.IndexOf("RBV") >= 0) isoCount = 2;
+            else if (devInfStr.IndexOf("16V") >= 0) isoCount = 8;
             else if (devInfStr.IndexOf("16AV") >= 0 || devInfStr.IndexOf("16BV") >= 0 ||
-                devInfStr.IndexOf("16CV") >= 0) num = 9;
+                devInfStr.IndexOf("16CV") >= 0) isoCount = 9;
             else
             {
                 MessageBox.Show("GetDeviceFirmwareInfo error!");
                 return;
             }
             // Inputs are numbered from 0, so a 9-input model is queried for 0..8.
-            for (int i = 0; i < num; i++)
+            for (int i = 0; i < isoCount; i++)
             {
                 byte[] sendPacket = new byte[7];
                 sendPacket[0] = Definitions.PREAMBULE_0;
@@ -87,22 +87,22 @@ namespace ACCESS_TEST
                 // Waits up to 3 s for each reply; a timeout ends the scan.
                 if (form1.tcpClient.Client.Poll(3000000, SelectMode.SelectRead))
                 {
-                    byte[] M_Write_buffer = new byte[32];
-                    int buffer_len = form1.tcpClient.Client.Receive(M_Write_buffer);
-                    if (buffer_len >= Definitions.HEADER_SIZE && M_Write_buffer[0] == Definitions.PREAMBULE_0 && M_Write_buffer[1] == Definitions.PREAMBULE_1 &&
-                        M_Write_buffer[2] == Definitions.PREAMBULE_2 && M_Write_buffer[3] == Definitions.PREAMBULE_3)
+                    byte[] receivePacket = new byte[32];
+                    int buffer_len = form1.tcpClient.Client.Receive(receivePacket);
+                    if (buffer_len >= Definitions.HEADER_SIZE && receivePacket[0] == Definitions.PREAMBULE_0 && receivePacket[1] == Definitions.PREAMBULE_1 &&
+                        receivePacket[2] == Definitions.PREAMBULE_2 && receivePacket[3] == Definitions.PREAMBULE_3)
                     {
                         // 0x6B + 0x40 = 0xAB. The 13-byte reply holds iso and six one-byte
                         // settings in bytes 6..12, in the same order as the set packet.
-                        if (M_Write_buffer[4] == 0xAB && M_Write_buffer[5] == 13 && buffer_len >= M_Write_buffer[5])
+                        if (receivePacket[4] == 0xAB && receivePacket[5] == 13 && buffer_len >= receivePacket[5])
                         {
-                            string tempStr = ("iso:" + M_Write_buffer[6].ToString());
-                            tempStr += (", valid:" + M_Write_buffer[7].ToString());
-                            tempStr += (", duration:" + M_Write_buffer[8].ToString());
-                            tempStr += (", opposite:" + M_Write_buffer[9].ToString());
-                            tempStr += (", relay:" + M_Write_buffer[10].ToString());
-                            tempStr += (", relay_duration:" + M_Write_buffer[11].ToString());
-                            tempStr += (", relay_reset:" + M_Write_buffer[12].ToString());
+                            string tempStr = ("iso:" + receivePacket[6].ToString());
+                            tempStr += (", valid:" + receivePacket[7].ToString());
+                            tempStr += (", duration:" + receivePacket[8].ToString());
+                            tempStr += (", opposite:" + receivePacket[9].ToString());
+                            tempStr += (", relay:" + receivePacket[10].ToString());
+                            tempStr += (", relay_duration:" + receivePacket[11].ToString());
+                            tempStr += (", relay_reset:" + receivePacket[12].ToString());
                             infoRichTextBox.AppendText(tempStr + "\r\n");
                             infoRichTextBox.ScrollToCaret();
                         }
@@ -160,15 +160,15 @@ namespace ACCESS_TEST
             form1.tcpClient.Client.Send(sendPacket);
             if (form1.tcpClient.Client.Poll(3000000, SelectMode.SelectRead))
             {
-                byte[] M_Write_buffer = new byte[32];
-                int buffer_len = form1.tcpClient.Client.Receive(M_Write_buffer);
-                if (buffer_len >= Definitions.HEADER_SIZE && M_Write_buffer[0] == Definitions.PREAMBULE_0 && M_Write_buffer[1] == Definitions.PREAMBULE_1 &&
-                    M_Write_buffer[2] == Definitions.PREAMBULE_2 && M_Write_buffer[3] == Definitions.PREAMBULE_3)
+                byte[] receivePacket = new byte[32];
+                int buffer_len = form1.tcpClient.Client.Receive(receivePacket);
+                if (buffer_len >= Definitions.HEADER_SIZE && receivePacket[0] == Definitions.PREAMBULE_0 && receivePacket[1] == Definitions.PREAMBULE_1 &&
+                    receivePacket[2] == Definitions.PREAMBULE_2 && receivePacket[3] == Definitions.PREAMBULE_3)
                 {
                     // 0xAC answers 0x6C. The 7-byte reply carries the status in byte 6.
-                    if (M_Write_buffer[4] == 0xAC && M_Write_buffer[5] == 7 && buffer_len >= M_Write_buffer[5])
+                    if (receivePacket[4] == 0xAC && receivePacket[5] == 7 && buffer_len >= receivePacket[5])
                     {
-                        if (M_Write_buffer[6] != 0) MessageBox.Show("Ok!");
+                        if (receivePacket[6] != 0) MessageBox.Show("Ok!");
                         else MessageBox.Show("Set error!");
                     }
                     else

@@ -365,14 +365,14 @@ namespace ACCESS_TEST {
                             // 240 is within 256 but a second would need 471 bytes, so the length
                             // test stops the loop before any record that would run past the
                             // received data.
-                            for (int offset = 0; offset < count && 9 + (offset + 1) * 231 <= length; offset++) {
+                            for (int record = 0; record < count && 9 + (record + 1) * 231 <= length; record++) {
                                 // Record layout relative to i: position at 0-1, reader index at 2,
                                 // valid at 3, name at 4-11, reader valid at 12, settings at 13-17,
                                 // the seven schedule flags at 18-24, always at 25-28, date at
                                 // 29-37, daily at 38-73, weekly1 at 74-123, weekly2 at 124-173,
                                 // weekly3 at 174-223 and monthly at 224-230. The last byte is 230,
                                 // which gives the 231-byte stride.
-                                int i = 9 + offset * 231;
+                                int i = 9 + record * 231;
                                 UInt16 position = BitConverter.ToUInt16(receiveDataList, i + 0);
                                 byte readerIndex = receiveDataList[i + 2];
                                 byte valid = receiveDataList[i + 3];

@@ -36,12 +36,12 @@ namespace ACCESS_TEST
             // so a bad field means nothing is sent at all.
             arrSendByte[7] = Convert.ToByte(validTextBox.Text);                   /* valid */
             // Encoding.ASCII turns every non-ASCII character into '?'.
-            byte[] ncode = Encoding.ASCII.GetBytes(nameTextBox.Text);
+            byte[] nameBytes = Encoding.ASCII.GetBytes(nameTextBox.Text);
             // The name field is exactly 8 bytes. Longer names are cut at 8, and shorter ones are
             // padded with 0x00, e.g. "DOOR" becomes 44 4F 4F 52 00 00 00 00.
             for (int i = 0; i < 8; i++)
             {
-                if (i < ncode.Length) arrSendByte[8 + i] = ncode[i];
+                if (i < nameBytes.Length) arrSendByte[8 + i] = nameBytes[i];
                 else arrSendByte[8 + i] = 0x00;
             }       /* name */
             arrSendByte[16] = Convert.ToByte(readerValidTextBox.Text);               /* readerValid */

@@ -116,13 +116,13 @@ namespace ACCESS_TEST
         /// </summary>
         public byte[] CreateTcpBuffer(byte connState, int transactionId, byte[] message)
         {
-            byte[] intBuff = BitConverter.GetBytes(transactionId);
+            byte[] transactionIdBytes = BitConverter.GetBytes(transactionId);
             byte[] buff = new byte[message.Length + 9];
             buff[0] = 0xaa; buff[1] = 0xaa;
             buff[2] = 0x33; buff[3] = 0x33;
             buff[4] = connState;
-            buff[5] = intBuff[0]; buff[6] = intBuff[1];
-            buff[7] = intBuff[2]; buff[8] = intBuff[3];
+            buff[5] = transactionIdBytes[0]; buff[6] = transactionIdBytes[1];
+            buff[7] = transactionIdBytes[2]; buff[8] = transactionIdBytes[3];
             Array.Copy(message, 0, buff, 9, message.Length);
             return buff;
         }
@@ -194,8 +194,8 @@ namespace ACCESS_TEST
                     }
                     else
                     {
-                        DateTime delta = DateTime.Now;
-                        if ((delta - receiveStamp).TotalSeconds > Settings.ClientTimeoutInSeconds)
+                        DateTime now = DateTime.Now;
+                        if ((now - receiveStamp).TotalSeconds > Settings.ClientTimeoutInSeconds)
                         {
                             errorStop = true;
                             SetSocketListenerEnabled(false);
@@ -400,14 +400,14 @@ namespace ACCESS_TEST
                     return;
                 LogExtAndLogInfo.SLogExtAndLogInfo sLogExtAndLogInfo =
                     LogExtAndLogInfo.FromBytesSLogExtAndLogInfo(dataBuffer, 15);
-                String sli = String.Empty;
+                String deviceAndFirmwareInfo = String.Empty;
                 for (int i = 0; i < 8; i++)
                 {
                     // NUL padding is shown as spaces, so fixed-width fields print at full width.
                     char ch = (char)sLogExtAndLogInfo.deviceAndFirmwareInfo[i];
                     if (ch == 0)
                         ch = ' ';
-                    sli += ch;
+                    deviceAndFirmwareInfo += ch;
                 }
                 String deviceId = String.Empty;
                 for (int i = 0; i < 12; i++)
@@ -514,8 +514,8 @@ namespace ACCESS_TEST
                     log += ":" + sLogInfo.sec;
                     log += ", credit:" + sLogExtAndLogInfo.credit;
                 }
-                logger.WriteLog(GetDeviceIpIdString(GetDeviceIp(), GetDeviceId()) + " TransactionId=>" + transactionId + " DeviceAndFirmwareInfo:" + sli + " " + log);
-                form2.writeLog(GetDeviceIpIdString(GetDeviceIp(), GetDeviceId()) + " TransactionId=>" + transactionId + " DeviceAndFirmwareInfo:" + sli + " " + log);
+                logger.WriteLog(GetDeviceIpIdString(GetDeviceIp(), GetDeviceId()) + " TransactionId=>" + transactionId + " DeviceAndFirmwareInfo:" + deviceAndFirmwareInfo + " " + log);
+                form2.writeLog(GetDeviceIpIdString(GetDeviceIp(), GetDeviceId()) + " TransactionId=>" + transactionId + " DeviceAndFirmwareInfo:" + deviceAndFirmwareInfo + " " + log);
                 // Every valid event report is acknowledged with the same transactionId so the
                 // device can match the reply.
                 byte[] message = LogExtAndLogInfo.CreateLogExtAndLogInfoResponse();

@@ -461,17 +461,17 @@ namespace ACCESS_TEST
 
                 // IPv4 text is expected here. An IPv6 address gives 16 bytes, and only the first 4
                 // are copied.
-                byte[] ip0 = System.Net.IPAddress.Parse(newIpAddress).GetAddressBytes();
+                byte[] ipBytes = System.Net.IPAddress.Parse(newIpAddress).GetAddressBytes();
 
-                Array.Copy(ip0, 0, queueMsg.buffer, 38, 4);
+                Array.Copy(ipBytes, 0, queueMsg.buffer, 38, 4);
 
-                byte[] ip1 = System.Net.IPAddress.Parse(newSubnetMask).GetAddressBytes();
+                byte[] maskBytes = System.Net.IPAddress.Parse(newSubnetMask).GetAddressBytes();
 
-                Array.Copy(ip1, 0, queueMsg.buffer, 42, 4);
+                Array.Copy(maskBytes, 0, queueMsg.buffer, 42, 4);
 
-                byte[] gw0 = System.Net.IPAddress.Parse(newGateway).GetAddressBytes();
+                byte[] gatewayBytes = System.Net.IPAddress.Parse(newGateway).GetAddressBytes();
 
-                Array.Copy(gw0, 0, queueMsg.buffer, 46, 4);
+                Array.Copy(gatewayBytes, 0, queueMsg.buffer, 46, 4);
 
                 // Convert.ToByte on a string accepts "0" to "255". Other values throw before the
                 // frame is queued.
@@ -1144,7 +1144,7 @@ namespace ACCESS_TEST
                     (receiveBuffer[5] == 28) &&
                     (receiveBuffer.Length >= receiveBuffer[5]))
                 {
-                    String newNetBiosName = String.Empty;
+                    String netBiosName = String.Empty;
 
                     for (int i1 = 0; i1 < 16; i1++)
                     {
@@ -1154,7 +1154,7 @@ namespace ACCESS_TEST
                         // 16-character name has no terminator, and the loop bound stops it there.
                         if (ch == 0x00) break;
                         
-                        newNetBiosName += ch.ToString();
+                        netBiosName += ch.ToString();
                     }
 
                     byte[] macBytes = new byte[6];
@@ -1166,7 +1166,7 @@ namespace ACCESS_TEST
                     macBytes[4] = receiveBuffer[26];
                     macBytes[5] = receiveBuffer[27];
 
-                    newNetBiosName += ", mac:" + BitConverter.ToString(macBytes);
+                    netBiosName += ", mac:" + BitConverter.ToString(macBytes);
 
                     bool detectedHash = false;
 
@@ -1175,13 +1175,13 @@ namespace ACCESS_TEST
                         // Duplicates are tracked by the "name, mac" text rather than by IP
                         // address. Discover clears this set, so every panel prints once per
                         // discovery round even though three requests go out.
-                        detectedHash = discoverHash.ContainsKey(newNetBiosName);
+                        detectedHash = discoverHash.ContainsKey(netBiosName);
 
-                        if (!detectedHash) discoverHash.Add(newNetBiosName, null);
+                        if (!detectedHash) discoverHash.Add(netBiosName, null);
                     }
 
                     if (!detectedHash)
-                        form1.writeInfo(ipEndPoint.Address + " Discover=>" + newNetBiosName);
+                        form1.writeInfo(ipEndPoint.Address + " Discover=>" + netBiosName);
                 }
                 else
                 if ((receiveBuffer[4] == 0x43) &&
@@ -1203,7 +1203,7 @@ namespace ACCESS_TEST
 
                     tmpStr += ", mac:" + BitConverter.ToString(macBytes);
 
-                    String newNetBiosName = String.Empty;
+                    String netBiosName = String.Empty;
 
                     for (int i1 = 0; i1 < 16; i1++)
                     {
@@ -1211,10 +1211,10 @@ namespace ACCESS_TEST
 
                         if (ch == 0x00) break;
                         
-                        newNetBiosName += ch.ToString();
+                        netBiosName += ch.ToString();
                     }
 
-                    tmpStr += ", name:" + newNetBiosName;
+                    tmpStr += ", name:" + netBiosName;
 
                     byte[] ipBytes = new byte[4];
 
@@ -1272,7 +1272,7 @@ namespace ACCESS_TEST
                         valueArray[0] = "x";
                         valueArray[1] = key.ToString();
                         valueArray[2] = BitConverter.ToString(macBytes);
-                        valueArray[3] = newNetBiosName;
+                        valueArray[3] = netBiosName;
                         valueArray[4] = ipAddress.ToString();
                         valueArray[5] = subnetMask.ToString();
                         valueArray[6] = gateway.ToString();
