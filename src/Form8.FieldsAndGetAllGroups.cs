@@ -376,7 +376,7 @@ namespace ACCESS_TEST {
                                 UInt16 position = BitConverter.ToUInt16(receiveDataList, i + 0);
                                 byte readerIndex = receiveDataList[i + 2];
                                 byte valid = receiveDataList[i + 3];
-                                string name = "valid:" + valid.ToString() + ", name:'";
+                                string line = "valid:" + valid.ToString() + ", name:'";
 
                                 // The name is a fixed 8-byte field. NUL bytes are shown as spaces
                                 // so the quoted name always stays 8 characters wide, and each byte
@@ -384,10 +384,10 @@ namespace ACCESS_TEST {
                                 for (int j = 0; j < 8; j++) {
                                     char ch = (char)receiveDataList[i + 4 + j];
                                     if (ch == (char)0) ch = ' ';
-                                    name += ch.ToString();
+                                    line += ch.ToString();
                                 }
 
-                                name += "'";
+                                line += "'";
 
                                 byte readerValid = receiveDataList[i + 12];
 
@@ -395,47 +395,47 @@ namespace ACCESS_TEST {
                                 // reader-valid byte is 0 produces no output line at all. Such a
                                 // group still counts as a processed record.
                                 if (this.allCheckBox.Checked || (valid != 0 && readerValid != 0)) {
-                                    name += ", reader_index:" + readerIndex.ToString();
-                                    name += ", reader_valid:" + readerValid.ToString();
-                                    name += ", cluster_id:" + receiveDataList[i + 13].ToString();
-                                    name += ", same_id_level:" + receiveDataList[i + 14].ToString();
-                                    name += ", same_id_limit:" + receiveDataList[i + 15].ToString();
-                                    name += ", allow_out:" + receiveDataList[i + 16].ToString();
-                                    name += ", at_least_one:" + receiveDataList[i + 17].ToString();
-                                    name += ", ALWAYS valid:" + receiveDataList[i + 18].ToString();
-                                    name += ", DATE valid:" + receiveDataList[i + 19].ToString();
-                                    name += ", DAILY valid:" + receiveDataList[i + 20].ToString();
-                                    name += ", WEEKLY1 valid:" + receiveDataList[i + 21].ToString();
-                                    name += ", WEEKLY2 valid:" + receiveDataList[i + 22].ToString();
-                                    name += ", WEEKLY3 valid:" + receiveDataList[i + 23].ToString();
-                                    name += ", MONTHLY valid:" + receiveDataList[i + 24].ToString();
+                                    line += ", reader_index:" + readerIndex.ToString();
+                                    line += ", reader_valid:" + readerValid.ToString();
+                                    line += ", cluster_id:" + receiveDataList[i + 13].ToString();
+                                    line += ", same_id_level:" + receiveDataList[i + 14].ToString();
+                                    line += ", same_id_limit:" + receiveDataList[i + 15].ToString();
+                                    line += ", allow_out:" + receiveDataList[i + 16].ToString();
+                                    line += ", at_least_one:" + receiveDataList[i + 17].ToString();
+                                    line += ", ALWAYS valid:" + receiveDataList[i + 18].ToString();
+                                    line += ", DATE valid:" + receiveDataList[i + 19].ToString();
+                                    line += ", DAILY valid:" + receiveDataList[i + 20].ToString();
+                                    line += ", WEEKLY1 valid:" + receiveDataList[i + 21].ToString();
+                                    line += ", WEEKLY2 valid:" + receiveDataList[i + 22].ToString();
+                                    line += ", WEEKLY3 valid:" + receiveDataList[i + 23].ToString();
+                                    line += ", MONTHLY valid:" + receiveDataList[i + 24].ToString();
 
                                     // Each schedule's detail bytes are printed only when its flag
                                     // in 18-24 is non-zero. Its bytes still occupy fixed offsets,
                                     // so skipping one block never shifts the others.
                                     if (receiveDataList[i + 18] != 0) {
-                                        name += ", ALWAYS opposite:" + receiveDataList[i + 25].ToString();
-                                        name += ", limit:" + receiveDataList[i + 26].ToString();
-                                        name += ", credit:" + receiveDataList[i + 27].ToString();
-                                        name += ", always:" + receiveDataList[i + 28].ToString();
+                                        line += ", ALWAYS opposite:" + receiveDataList[i + 25].ToString();
+                                        line += ", limit:" + receiveDataList[i + 26].ToString();
+                                        line += ", credit:" + receiveDataList[i + 27].ToString();
+                                        line += ", always:" + receiveDataList[i + 28].ToString();
                                     }
 
                                     if (receiveDataList[i + 19] != 0) {
-                                        name += ", DATE opposite:" + receiveDataList[i + 29].ToString();
-                                        name += ", limit:" + receiveDataList[i + 30].ToString();
-                                        name += ", credit:" + receiveDataList[i + 31].ToString();
+                                        line += ", DATE opposite:" + receiveDataList[i + 29].ToString();
+                                        line += ", limit:" + receiveDataList[i + 30].ToString();
+                                        line += ", credit:" + receiveDataList[i + 31].ToString();
                                         // The date range is six bytes printed as two groups of
                                         // three joined by a dash, in the order they are stored.
-                                        name += ", " + receiveDataList[i + 32].ToString();
-                                        name += "/" + receiveDataList[i + 33].ToString();
-                                        name += "/" + receiveDataList[i + 34].ToString();
-                                        name += "-" + receiveDataList[i + 35].ToString();
-                                        name += "/" + receiveDataList[i + 36].ToString();
-                                        name += "/" + receiveDataList[i + 37].ToString();
+                                        line += ", " + receiveDataList[i + 32].ToString();
+                                        line += "/" + receiveDataList[i + 33].ToString();
+                                        line += "/" + receiveDataList[i + 34].ToString();
+                                        line += "-" + receiveDataList[i + 35].ToString();
+                                        line += "/" + receiveDataList[i + 36].ToString();
+                                        line += "/" + receiveDataList[i + 37].ToString();
                                     }
 
                                     if (receiveDataList[i + 20] != 0) {
-                                        name += ", DAILY opposite:" + receiveDataList[i + 38].ToString();
+                                        line += ", DAILY opposite:" + receiveDataList[i + 38].ToString();
 
                                         // There are five daily slots of 7 bytes each, starting at
                                         // 39: valid, limit, credit, start hour, start minute, end
@@ -445,24 +445,24 @@ namespace ACCESS_TEST {
                                         for (int k = 0; k < 5; k++) {
                                             byte dailyValid = receiveDataList[i + 39 + k * 7];
 
-                                            name += ", " + (k + 1).ToString() + " valid:" + dailyValid.ToString();
+                                            line += ", " + (k + 1).ToString() + " valid:" + dailyValid.ToString();
 
                                             // A slot whose valid byte is 0 prints only its valid
                                             // flag. Its limit, credit and time bytes are not
                                             // shown.
                                             if (dailyValid != 0) {
-                                                name += ", limit:" + receiveDataList[i + 40 + k * 7].ToString();
-                                                name += ", credit:" + receiveDataList[i + 41 + k * 7].ToString();
-                                                name += ", " + receiveDataList[i + 42 + k * 7].ToString();
-                                                name += ":" + receiveDataList[i + 43 + k * 7].ToString();
-                                                name += "-" + receiveDataList[i + 44 + k * 7].ToString();
-                                                name += ":" + receiveDataList[i + 45 + k * 7].ToString();
+                                                line += ", limit:" + receiveDataList[i + 40 + k * 7].ToString();
+                                                line += ", credit:" + receiveDataList[i + 41 + k * 7].ToString();
+                                                line += ", " + receiveDataList[i + 42 + k * 7].ToString();
+                                                line += ":" + receiveDataList[i + 43 + k * 7].ToString();
+                                                line += "-" + receiveDataList[i + 44 + k * 7].ToString();
+                                                line += ":" + receiveDataList[i + 45 + k * 7].ToString();
                                             }
                                         }
                                     }
 
                                     if (receiveDataList[i + 21] != 0) {
-                                        name += ", WEEKLY1 opposite:" + receiveDataList[i + 74].ToString();
+                                        line += ", WEEKLY1 opposite:" + receiveDataList[i + 74].ToString();
 
                                         // There are seven weekly slots of 7 bytes each, laid out
                                         // the same way as the daily slots. They start one byte
@@ -471,21 +471,21 @@ namespace ACCESS_TEST {
                                         for (int k = 0; k < 7; k++) {
                                             byte weekly1Valid = receiveDataList[i + 75 + k * 7];
 
-                                            name += ", " + (k + 1).ToString() + " valid:" + weekly1Valid.ToString();
+                                            line += ", " + (k + 1).ToString() + " valid:" + weekly1Valid.ToString();
 
                                             if (weekly1Valid != 0) {
-                                                name += ", limit:" + receiveDataList[i + 76 + k * 7].ToString();
-                                                name += ", credit:" + receiveDataList[i + 77 + k * 7].ToString();
-                                                name += " " + receiveDataList[i + 78 + k * 7].ToString();
-                                                name += ":" + receiveDataList[i + 79 + k * 7].ToString();
-                                                name += "-" + receiveDataList[i + 80 + k * 7].ToString();
-                                                name += ":" + receiveDataList[i + 81 + k * 7].ToString();
+                                                line += ", limit:" + receiveDataList[i + 76 + k * 7].ToString();
+                                                line += ", credit:" + receiveDataList[i + 77 + k * 7].ToString();
+                                                line += " " + receiveDataList[i + 78 + k * 7].ToString();
+                                                line += ":" + receiveDataList[i + 79 + k * 7].ToString();
+                                                line += "-" + receiveDataList[i + 80 + k * 7].ToString();
+                                                line += ":" + receiveDataList[i + 81 + k * 7].ToString();
                                             }
                                         }
                                     }
 
                                     if (receiveDataList[i + 22] != 0) {
-                                        name += ", WEEKLY2 opposite:" + receiveDataList[i + 124].ToString();
+                                        line += ", WEEKLY2 opposite:" + receiveDataList[i + 124].ToString();
 
                                         // This block has the same 7 × 7 layout as weekly1 but is
                                         // shifted 50 bytes later: opposite at 124, slots at
@@ -493,44 +493,44 @@ namespace ACCESS_TEST {
                                         for (int k = 0; k < 7; k++) {
                                             byte weekly2Valid = receiveDataList[i + 125 + k * 7];
 
-                                            name += ", " + (k + 1).ToString() + " valid:" + weekly2Valid.ToString();
+                                            line += ", " + (k + 1).ToString() + " valid:" + weekly2Valid.ToString();
 
                                             if (weekly2Valid != 0) {
-                                                name += ", limit:" + receiveDataList[i + 126 + k * 7].ToString();
-                                                name += ", credit:" + receiveDataList[i + 127 + k * 7].ToString();
-                                                name += " " + receiveDataList[i + 128 + k * 7].ToString();
-                                                name += ":" + receiveDataList[i + 129 + k * 7].ToString();
-                                                name += "-" + receiveDataList[i + 130 + k * 7].ToString();
-                                                name += ":" + receiveDataList[i + 131 + k * 7].ToString();
+                                                line += ", limit:" + receiveDataList[i + 126 + k * 7].ToString();
+                                                line += ", credit:" + receiveDataList[i + 127 + k * 7].ToString();
+                                                line += " " + receiveDataList[i + 128 + k * 7].ToString();
+                                                line += ":" + receiveDataList[i + 129 + k * 7].ToString();
+                                                line += "-" + receiveDataList[i + 130 + k * 7].ToString();
+                                                line += ":" + receiveDataList[i + 131 + k * 7].ToString();
                                             }
                                         }
                                     }
 
                                     if (receiveDataList[i + 23] != 0) {
-                                        name += ", WEEKLY3 opposite:" + receiveDataList[i + 174].ToString();
+                                        line += ", WEEKLY3 opposite:" + receiveDataList[i + 174].ToString();
 
                                         // This block has the same 7 × 7 layout, shifted a further
                                         // 50 bytes: opposite at 174, slots at 175-223.
                                         for (int k = 0; k < 7; k++) {
                                             byte weekly3Valid = receiveDataList[i + 175 + k * 7];
 
-                                            name += ", " + (k + 1).ToString() + " valid:" + weekly3Valid.ToString();
+                                            line += ", " + (k + 1).ToString() + " valid:" + weekly3Valid.ToString();
 
                                             if (weekly3Valid != 0) {
-                                                name += ", limit:" + receiveDataList[i + 176 + k * 7].ToString();
-                                                name += ", credit:" + receiveDataList[i + 177 + k * 7].ToString();
-                                                name += " " + receiveDataList[i + 178 + k * 7].ToString();
-                                                name += ":" + receiveDataList[i + 179 + k * 7].ToString();
-                                                name += "-" + receiveDataList[i + 180 + k * 7].ToString();
-                                                name += ":" + receiveDataList[i + 181 + k * 7].ToString();
+                                                line += ", limit:" + receiveDataList[i + 176 + k * 7].ToString();
+                                                line += ", credit:" + receiveDataList[i + 177 + k * 7].ToString();
+                                                line += " " + receiveDataList[i + 178 + k * 7].ToString();
+                                                line += ":" + receiveDataList[i + 179 + k * 7].ToString();
+                                                line += "-" + receiveDataList[i + 180 + k * 7].ToString();
+                                                line += ":" + receiveDataList[i + 181 + k * 7].ToString();
                                             }
                                         }
                                     }
 
                                     if (receiveDataList[i + 24] != 0) {
-                                        name += ", MONTHLY opposite:" + receiveDataList[i + 224].ToString();
-                                        name += ", limit:" + receiveDataList[i + 225].ToString();
-                                        name += ", credit:" + receiveDataList[i + 226].ToString();
+                                        line += ", MONTHLY opposite:" + receiveDataList[i + 224].ToString();
+                                        line += ", limit:" + receiveDataList[i + 225].ToString();
+                                        line += ", credit:" + receiveDataList[i + 226].ToString();
 
                                         for (int k = 0; k < 31; k++) {
                                             byte monthlyValid = 0;
@@ -561,13 +561,13 @@ namespace ACCESS_TEST {
                                             // 128.
                                             if (monthlyValid != 0) monthlyValid = 1;
 
-                                            name += ", day" + (k + 1).ToString() + ":" + monthlyValid.ToString();
+                                            line += ", day" + (k + 1).ToString() + ":" + monthlyValid.ToString();
                                         }
                                     }
 
                                     // D3 pads the position and total to three digits, so 7 of 42
                                     // prints as 007/042. Values above 999 print with more digits.
-                                    this.infoRichTextBox.AppendText(position.ToString("D3") + "/" + total.ToString("D3") + " " + name + "\r\n");
+                                    this.infoRichTextBox.AppendText(position.ToString("D3") + "/" + total.ToString("D3") + " " + line + "\r\n");
                                     this.infoRichTextBox.ScrollToCaret();
                                 }
                             }

@@ -59,58 +59,58 @@ namespace ACCESS_TEST
                                 int index = 5;
                                 Byte reader_index = recv_data[index + 2];
                                 Byte valid = recv_data[index + 3];
-                                String name = "valid:" + valid;
-                                name += ", name:'";
+                                String line = "valid:" + valid;
+                                line += ", name:'";
                                 for (int i2 = 0; i2 < 8; i2++)
                                 {
                                     // The name is 8 raw bytes mapped one byte per char; NUL
                                     // padding is shown as spaces so the quoted width stays fixed.
                                     char c = (char)recv_data[index + 4 + i2];
                                     if (c == 0x00) c = ' ';
-                                    name += c;
+                                    line += c;
                                 }
-                                name += "'";
-                                name += ", reader_index:" + reader_index;
-                                name += ", reader_valid:" + recv_data[index + 12];
-                                name += ", cluster_id:" + recv_data[index + 13];
-                                name += ", same_id_level:" + recv_data[index + 14];
-                                name += ", same_id_limit:" + recv_data[index + 15];
-                                name += ", allow_out:" + recv_data[index + 16];
-                                name += ", at_least_one:" + recv_data[index + 17];
-                                name += ", ALWAYS valid:" + recv_data[index + 18];
-                                name += ", DATE valid:" + recv_data[index + 19];
-                                name += ", DAILY valid:" + recv_data[index + 20];
-                                name += ", WEEKLY1 valid:" + recv_data[index + 21];
-                                name += ", WEEKLY2 valid:" + recv_data[index + 22];
-                                name += ", WEEKLY3 valid:" + recv_data[index + 23];
-                                name += ", MONTHLY valid:" + recv_data[index + 24];
+                                line += "'";
+                                line += ", reader_index:" + reader_index;
+                                line += ", reader_valid:" + recv_data[index + 12];
+                                line += ", cluster_id:" + recv_data[index + 13];
+                                line += ", same_id_level:" + recv_data[index + 14];
+                                line += ", same_id_limit:" + recv_data[index + 15];
+                                line += ", allow_out:" + recv_data[index + 16];
+                                line += ", at_least_one:" + recv_data[index + 17];
+                                line += ", ALWAYS valid:" + recv_data[index + 18];
+                                line += ", DATE valid:" + recv_data[index + 19];
+                                line += ", DAILY valid:" + recv_data[index + 20];
+                                line += ", WEEKLY1 valid:" + recv_data[index + 21];
+                                line += ", WEEKLY2 valid:" + recv_data[index + 22];
+                                line += ", WEEKLY3 valid:" + recv_data[index + 23];
+                                line += ", MONTHLY valid:" + recv_data[index + 24];
                                 // Each section's detail bytes sit at fixed offsets whether or not
                                 // the section is enabled; the enable flags at index + 18 to index
                                 // + 24 only decide which ones are printed.
                                 if (recv_data[index + 18] != 0)
                                 {
-                                    name += ", ALWAYS opposite:" + recv_data[index + 25];
-                                    name += ", limit:" + recv_data[index + 26];
-                                    name += ", credit:" + recv_data[index + 27];
-                                    name += ", always:" + recv_data[index + 28];
+                                    line += ", ALWAYS opposite:" + recv_data[index + 25];
+                                    line += ", limit:" + recv_data[index + 26];
+                                    line += ", credit:" + recv_data[index + 27];
+                                    line += ", always:" + recv_data[index + 28];
                                 }
                                 if (recv_data[index + 19] != 0)
                                 {
-                                    name += ", DATE opposite:" + recv_data[index + 29];
-                                    name += ", limit:" + recv_data[index + 30];
-                                    name += ", credit:" + recv_data[index + 31];
+                                    line += ", DATE opposite:" + recv_data[index + 29];
+                                    line += ", limit:" + recv_data[index + 30];
+                                    line += ", credit:" + recv_data[index + 31];
                                     // Two three-byte dates separated by "-", printed in the byte
                                     // order they arrive.
-                                    name += ", " + recv_data[index + 32];
-                                    name += "/" + recv_data[index + 33];
-                                    name += "/" + recv_data[index + 34];
-                                    name += "-" + recv_data[index + 35];
-                                    name += "/" + recv_data[index + 36];
-                                    name += "/" + recv_data[index + 37];
+                                    line += ", " + recv_data[index + 32];
+                                    line += "/" + recv_data[index + 33];
+                                    line += "/" + recv_data[index + 34];
+                                    line += "-" + recv_data[index + 35];
+                                    line += "/" + recv_data[index + 36];
+                                    line += "/" + recv_data[index + 37];
                                 }
                                 if (recv_data[index + 20] != 0)
                                 {
-                                    name += ", DAILY opposite:" + recv_data[index + 38];
+                                    line += ", DAILY opposite:" + recv_data[index + 38];
                                     // Five daily windows of 7 bytes each: enable, limit, credit,
                                     // then start and end as two byte pairs. Window 2 starts at
                                     // index + 46, and the last ends at index + 73, just before the
@@ -118,15 +118,15 @@ namespace ACCESS_TEST
                                     for (int i2 = 0; i2 < 5; i2++)
                                     {
                                         Byte valid2 = recv_data[index + 39 + i2 * 7];
-                                        name += ", " + (i2 + 1) + " valid:" + valid2;
+                                        line += ", " + (i2 + 1) + " valid:" + valid2;
                                         if (valid2 != 0)
                                         {
-                                            name += ", limit:" + recv_data[index + 40 + i2 * 7];
-                                            name += ", credit:" + recv_data[index + 41 + i2 * 7];
-                                            name += ", " + recv_data[index + 42 + i2 * 7];
-                                            name += ":" + recv_data[index + 43 + i2 * 7];
-                                            name += "-" + recv_data[index + 44 + i2 * 7];
-                                            name += ":" + recv_data[index + 45 + i2 * 7];
+                                            line += ", limit:" + recv_data[index + 40 + i2 * 7];
+                                            line += ", credit:" + recv_data[index + 41 + i2 * 7];
+                                            line += ", " + recv_data[index + 42 + i2 * 7];
+                                            line += ":" + recv_data[index + 43 + i2 * 7];
+                                            line += "-" + recv_data[index + 44 + i2 * 7];
+                                            line += ":" + recv_data[index + 45 + i2 * 7];
                                         }
                                     }
                                 }
@@ -135,55 +135,55 @@ namespace ACCESS_TEST
                                     // Each weekly block is one opposite byte plus seven 7-byte day
                                     // windows, 50 bytes in all, so WEEKLY1, WEEKLY2 and WEEKLY3
                                     // start at index + 74, + 124 and + 174.
-                                    name += ", WEEKLY1 opposite:" + recv_data[index + 74];
+                                    line += ", WEEKLY1 opposite:" + recv_data[index + 74];
                                     for (int i2 = 0; i2 < 7; i2++)
                                     {
                                         Byte valid2 = recv_data[index + 75 + i2 * 7];
-                                        name += ", " + (i2 + 1) + " valid:" + valid2;
+                                        line += ", " + (i2 + 1) + " valid:" + valid2;
                                         if (valid2 != 0)
                                         {
-                                            name += ", limit:" + recv_data[index + 76 + i2 * 7];
-                                            name += ", credit:" + recv_data[index + 77 + i2 * 7];
-                                            name += " " + recv_data[index + 78 + i2 * 7];
-                                            name += ":" + recv_data[index + 79 + i2 * 7];
-                                            name += "-" + recv_data[index + 80 + i2 * 7];
-                                            name += ":" + recv_data[index + 81 + i2 * 7];
+                                            line += ", limit:" + recv_data[index + 76 + i2 * 7];
+                                            line += ", credit:" + recv_data[index + 77 + i2 * 7];
+                                            line += " " + recv_data[index + 78 + i2 * 7];
+                                            line += ":" + recv_data[index + 79 + i2 * 7];
+                                            line += "-" + recv_data[index + 80 + i2 * 7];
+                                            line += ":" + recv_data[index + 81 + i2 * 7];
                                         }
                                     }
                                 }
                                 if (recv_data[index + 22] != 0)
                                 {
-                                    name += ", WEEKLY2 opposite:" + recv_data[index + 124];
+                                    line += ", WEEKLY2 opposite:" + recv_data[index + 124];
                                     for (int i2 = 0; i2 < 7; i2++)
                                     {
                                         Byte valid2 = recv_data[index + 125 + i2 * 7];
-                                        name += ", " + (i2 + 1) + " valid:" + valid2;
+                                        line += ", " + (i2 + 1) + " valid:" + valid2;
                                         if (valid2 != 0)
                                         {
-                                            name += ", limit:" + recv_data[index + 126 + i2 * 7];
-                                            name += ", credit:" + recv_data[index + 127 + i2 * 7];
-                                            name += " " + recv_data[index + 128 + i2 * 7];
-                                            name += ":" + recv_data[index + 129 + i2 * 7];
-                                            name += "-" + recv_data[index + 130 + i2 * 7];
-                                            name += ":" + recv_data[index + 131 + i2 * 7];
+                                            line += ", limit:" + recv_data[index + 126 + i2 * 7];
+                                            line += ", credit:" + recv_data[index + 127 + i2 * 7];
+                                            line += " " + recv_data[index + 128 + i2 * 7];
+                                            line += ":" + recv_data[index + 129 + i2 * 7];
+                                            line += "-" + recv_data[index + 130 + i2 * 7];
+                                            line += ":" + recv_data[index + 131 + i2 * 7];
                                         }
                                     }
                                 }
                                 if (recv_data[index + 23] != 0)
                                 {
-                                    name += ", WEEKLY3 opposite:" + recv_data[index + 174];
+                                    line += ", WEEKLY3 opposite:" + recv_data[index + 174];
                                     for (int i2 = 0; i2 < 7; i2++)
                                     {
                                         Byte valid2 = recv_data[index + 175 + i2 * 7];
-                                        name += ", " + (i2 + 1) + " valid:" + valid2;
+                                        line += ", " + (i2 + 1) + " valid:" + valid2;
                                         if (valid2 != 0)
                                         {
-                                            name += ", limit:" + recv_data[index + 176 + i2 * 7];
-                                            name += ", credit:" + recv_data[index + 177 + i2 * 7];
-                                            name += " " + recv_data[index + 178 + i2 * 7];
-                                            name += ":" + recv_data[index + 179 + i2 * 7];
-                                            name += "-" + recv_data[index + 180 + i2 * 7];
-                                            name += ":" + recv_data[index + 181 + i2 * 7];
+                                            line += ", limit:" + recv_data[index + 176 + i2 * 7];
+                                            line += ", credit:" + recv_data[index + 177 + i2 * 7];
+                                            line += " " + recv_data[index + 178 + i2 * 7];
+                                            line += ":" + recv_data[index + 179 + i2 * 7];
+                                            line += "-" + recv_data[index + 180 + i2 * 7];
+                                            line += ":" + recv_data[index + 181 + i2 * 7];
                                         }
                                     }
                                 }
@@ -192,9 +192,9 @@ namespace ACCESS_TEST
                                     // After the opposite, limit and credit bytes come 4 bitmap
                                     // bytes at index + 227 to index + 230, one bit per day of the
                                     // month.
-                                    name += ", MONTHLY opposite:" + recv_data[index + 224];
-                                    name += ", limit:" + recv_data[index + 225];
-                                    name += ", credit:" + recv_data[index + 226];
+                                    line += ", MONTHLY opposite:" + recv_data[index + 224];
+                                    line += ", limit:" + recv_data[index + 225];
+                                    line += ", credit:" + recv_data[index + 226];
                                     for (int i2 = 0; i2 < 31; i2++)
                                     {
                                         Byte valid2 = 0x00;
@@ -217,12 +217,12 @@ namespace ACCESS_TEST
                                         // The masked bit is reduced to 1 so every day prints as 0
                                         // or 1 rather than its bit value.
                                         if (valid2 != 0) valid2 = 1;
-                                        name += ", day" + (i2 + 1) + ":" + valid2;
+                                        line += ", day" + (i2 + 1) + ":" + valid2;
                                     }
                                 }
                                 // The schedule index is zero-padded to two digits, so lines sort
                                 // as 00 to 31.
-                                infoRichTextBox.AppendText(i.ToString("D2") + " " + name + "\r\n");
+                                infoRichTextBox.AppendText(i.ToString("D2") + " " + line + "\r\n");
                                 infoRichTextBox.ScrollToCaret();
                             }
                             else

@@ -78,26 +78,26 @@ namespace ACCESS_TEST
                 arrSendByte[34] = Convert.ToByte(dateLimitTextBox.Text);                     /* limit */
                 arrSendByte[35] = Convert.ToByte(dateCreditTextBox.Text);                      /* credit */
 
-                DateTime f1;
+                DateTime startDate;
                 // The mask text must hold the first date in characters 0 to 7 and the second in 11
                 // to 18. Both dates are day first, as the mask shows them; one that is incomplete
                 // or does not parse gets a message and nothing is sent.
-                DateTime f2;
+                DateTime endDate;
                 if (!dateMaskedTextBox.MaskCompleted ||
-                    !DateTime.TryParseExact(dateMaskedTextBox.Text.Substring(0, 8), "dd.MM.yy", CultureInfo.InvariantCulture, DateTimeStyles.None, out f1) ||
-                    !DateTime.TryParseExact(dateMaskedTextBox.Text.Substring(11, 8), "dd.MM.yy", CultureInfo.InvariantCulture, DateTimeStyles.None, out f2))
+                    !DateTime.TryParseExact(dateMaskedTextBox.Text.Substring(0, 8), "dd.MM.yy", CultureInfo.InvariantCulture, DateTimeStyles.None, out startDate) ||
+                    !DateTime.TryParseExact(dateMaskedTextBox.Text.Substring(11, 8), "dd.MM.yy", CultureInfo.InvariantCulture, DateTimeStyles.None, out endDate))
                 {
                     MessageBox.Show("Please Enter A Valid DateTime!");
                     return;
                 }
 
-                arrSendByte[36] = (byte)f1.Day;
-                arrSendByte[37] = (byte)f1.Month;
+                arrSendByte[36] = (byte)startDate.Day;
+                arrSendByte[37] = (byte)startDate.Month;
                 // The year is stored as an offset from 2000, e.g. 2024 is sent as 24.
-                arrSendByte[38] = (byte)(f1.Year - 2000);
-                arrSendByte[39] = (byte)f2.Day;
-                arrSendByte[40] = (byte)f2.Month;
-                arrSendByte[41] = (byte)(f2.Year - 2000);
+                arrSendByte[38] = (byte)(startDate.Year - 2000);
+                arrSendByte[39] = (byte)endDate.Day;
+                arrSendByte[40] = (byte)endDate.Month;
+                arrSendByte[41] = (byte)(endDate.Year - 2000);
             }
 
             // Daily section, bytes 42 to 77. One opposite byte is followed by five 7-byte slots.
@@ -110,85 +110,85 @@ namespace ACCESS_TEST
                 // mask is not read.
                 if (arrSendByte[43] != 0)
                 {
-                    DateTime f1;
+                    DateTime startTime;
                     // Each time mask holds the start time in characters 0 to 4 and the end time in
                     // 8 to 12, e.g. "08:00 - 17:30" gives 8, 0, 17, 30. Characters 5 to 7 are
                     // skipped.
-                    DateTime.TryParse(dailyTime1MaskedTextBox.Text.Substring(0, 5), out f1);
-                    DateTime f2;
-                    DateTime.TryParse(dailyTime1MaskedTextBox.Text.Substring(8, 5), out f2);
+                    DateTime.TryParse(dailyTime1MaskedTextBox.Text.Substring(0, 5), out startTime);
+                    DateTime endTime;
+                    DateTime.TryParse(dailyTime1MaskedTextBox.Text.Substring(8, 5), out endTime);
 
                     arrSendByte[44] = Convert.ToByte(dailyLimit1TextBox.Text);               /* daily[0].limit */
                     arrSendByte[45] = Convert.ToByte(dailyCredit1TextBox.Text);            /* daily[0].credit */
-                    arrSendByte[46] = (byte)f1.Hour;
-                    arrSendByte[47] = (byte)f1.Minute;
-                    arrSendByte[48] = (byte)f2.Hour;
-                    arrSendByte[49] = (byte)f2.Minute;
+                    arrSendByte[46] = (byte)startTime.Hour;
+                    arrSendByte[47] = (byte)startTime.Minute;
+                    arrSendByte[48] = (byte)endTime.Hour;
+                    arrSendByte[49] = (byte)endTime.Minute;
                 }
 
                 // Slot 2 starts 7 bytes after slot 1 at 43. Slots 3 to 5 follow at 57, 64 and 71.
                 arrSendByte[50] = Convert.ToByte(dailyValid2TextBox.Text);                   /* daily[1].valid */
                 if (arrSendByte[50] != 0)
                 {
-                    DateTime f1;
-                    DateTime.TryParse(dailyTime2MaskedTextBox.Text.Substring(0, 5), out f1);
-                    DateTime f2;
-                    DateTime.TryParse(dailyTime2MaskedTextBox.Text.Substring(8, 5), out f2);
+                    DateTime startTime;
+                    DateTime.TryParse(dailyTime2MaskedTextBox.Text.Substring(0, 5), out startTime);
+                    DateTime endTime;
+                    DateTime.TryParse(dailyTime2MaskedTextBox.Text.Substring(8, 5), out endTime);
 
                     arrSendByte[51] = Convert.ToByte(dailyLimit2TextBox.Text);           /* daily[1].limit */
                     arrSendByte[52] = Convert.ToByte(dailyCredit2TextBox.Text);        /* daily[1].credit */
-                    arrSendByte[53] = (byte)f1.Hour;
-                    arrSendByte[54] = (byte)f1.Minute;
-                    arrSendByte[55] = (byte)f2.Hour;
-                    arrSendByte[56] = (byte)f2.Minute;
+                    arrSendByte[53] = (byte)startTime.Hour;
+                    arrSendByte[54] = (byte)startTime.Minute;
+                    arrSendByte[55] = (byte)endTime.Hour;
+                    arrSendByte[56] = (byte)endTime.Minute;
                 }
 
                 arrSendByte[57] = Convert.ToByte(dailyValid3TextBox.Text);                   /* daily[2].valid */
                 if (arrSendByte[57] != 0)
                 {
-                    DateTime f1;
-                    DateTime.TryParse(dailyTime3MaskedTextBox.Text.Substring(0, 5), out f1);
-                    DateTime f2;
-                    DateTime.TryParse(dailyTime3MaskedTextBox.Text.Substring(8, 5), out f2);
+                    DateTime startTime;
+                    DateTime.TryParse(dailyTime3MaskedTextBox.Text.Substring(0, 5), out startTime);
+                    DateTime endTime;
+                    DateTime.TryParse(dailyTime3MaskedTextBox.Text.Substring(8, 5), out endTime);
 
                     arrSendByte[58] = Convert.ToByte(dailyLimit3TextBox.Text);               /* daily[2].limit */
                     arrSendByte[59] = Convert.ToByte(dailyCredit3TextBox.Text);            /* daily[2].credit */
-                    arrSendByte[60] = (byte)f1.Hour;
-                    arrSendByte[61] = (byte)f1.Minute;
-                    arrSendByte[62] = (byte)f2.Hour;
-                    arrSendByte[63] = (byte)f2.Minute;
+                    arrSendByte[60] = (byte)startTime.Hour;
+                    arrSendByte[61] = (byte)startTime.Minute;
+                    arrSendByte[62] = (byte)endTime.Hour;
+                    arrSendByte[63] = (byte)endTime.Minute;
                 }
 
                 arrSendByte[64] = Convert.ToByte(dailyValid4TextBox.Text);                   /* daily[3].valid */
                 if (arrSendByte[64] != 0)
                 {
-                    DateTime f1;
-                    DateTime.TryParse(dailyTime4MaskedTextBox.Text.Substring(0, 5), out f1);
-                    DateTime f2;
-                    DateTime.TryParse(dailyTime4MaskedTextBox.Text.Substring(8, 5), out f2);
+                    DateTime startTime;
+                    DateTime.TryParse(dailyTime4MaskedTextBox.Text.Substring(0, 5), out startTime);
+                    DateTime endTime;
+                    DateTime.TryParse(dailyTime4MaskedTextBox.Text.Substring(8, 5), out endTime);
 
                     arrSendByte[65] = Convert.ToByte(dailyLimit4TextBox.Text);               /* daily[3].limit */
                     arrSendByte[66] = Convert.ToByte(dailyCredit4TextBox.Text);            /* daily[3].credit */
-                    arrSendByte[67] = (byte)f1.Hour;
-                    arrSendByte[68] = (byte)f1.Minute;
-                    arrSendByte[69] = (byte)f2.Hour;
-                    arrSendByte[70] = (byte)f2.Minute;
+                    arrSendByte[67] = (byte)startTime.Hour;
+                    arrSendByte[68] = (byte)startTime.Minute;
+                    arrSendByte[69] = (byte)endTime.Hour;
+                    arrSendByte[70] = (byte)endTime.Minute;
                 }
 
                 arrSendByte[71] = Convert.ToByte(dailyValid5TextBox.Text);                   /* daily[4].valid */
                 if (arrSendByte[71] != 0)
                 {
-                    DateTime f1;
-                    DateTime.TryParse(dailyTime5MaskedTextBox.Text.Substring(0, 5), out f1);
-                    DateTime f2;
-                    DateTime.TryParse(dailyTime5MaskedTextBox.Text.Substring(8, 5), out f2);
+                    DateTime startTime;
+                    DateTime.TryParse(dailyTime5MaskedTextBox.Text.Substring(0, 5), out startTime);
+                    DateTime endTime;
+                    DateTime.TryParse(dailyTime5MaskedTextBox.Text.Substring(8, 5), out endTime);
 
                     arrSendByte[72] = Convert.ToByte(dailyLimit5TextBox.Text);               /* daily[4].limit */
                     arrSendByte[73] = Convert.ToByte(dailyCredit5TextBox.Text);            /* daily[4].credit */
-                    arrSendByte[74] = (byte)f1.Hour;
-                    arrSendByte[75] = (byte)f1.Minute;
-                    arrSendByte[76] = (byte)f2.Hour;
-                    arrSendByte[77] = (byte)f2.Minute;
+                    arrSendByte[74] = (byte)startTime.Hour;
+                    arrSendByte[75] = (byte)startTime.Minute;
+                    arrSendByte[76] = (byte)endTime.Hour;
+                    arrSendByte[77] = (byte)endTime.Minute;
                 }
             }
 
@@ -200,113 +200,113 @@ namespace ACCESS_TEST
                 arrSendByte[79] = Convert.ToByte(weekly1Valid1TextBox.Text);                 /* weekly0[0].valid */
                 if (arrSendByte[79] != 0)
                 {
-                    DateTime f1;
-                    DateTime.TryParse(weekly1Time1MaskedTextBox.Text.Substring(0, 5), out f1);
-                    DateTime f2;
-                    DateTime.TryParse(weekly1Time1MaskedTextBox.Text.Substring(8, 5), out f2);
+                    DateTime startTime;
+                    DateTime.TryParse(weekly1Time1MaskedTextBox.Text.Substring(0, 5), out startTime);
+                    DateTime endTime;
+                    DateTime.TryParse(weekly1Time1MaskedTextBox.Text.Substring(8, 5), out endTime);
 
                     arrSendByte[80] = Convert.ToByte(weekly1Limit1TextBox.Text);             /* weekly0[0].limit */
                     arrSendByte[81] = Convert.ToByte(weekly1Credit1TextBox.Text);          /* weekly0[0].credit */
-                    arrSendByte[82] = (byte)f1.Hour;
-                    arrSendByte[83] = (byte)f1.Minute;
-                    arrSendByte[84] = (byte)f2.Hour;
-                    arrSendByte[85] = (byte)f2.Minute;
+                    arrSendByte[82] = (byte)startTime.Hour;
+                    arrSendByte[83] = (byte)startTime.Minute;
+                    arrSendByte[84] = (byte)endTime.Hour;
+                    arrSendByte[85] = (byte)endTime.Minute;
                 }
 
                 arrSendByte[86] = Convert.ToByte(weekly1Valid2TextBox.Text);                 /* weekly0[1].valid */
                 if (arrSendByte[86] != 0)
                 {
-                    DateTime f1;
-                    DateTime.TryParse(weekly1Time2MaskedTextBox.Text.Substring(0, 5), out f1);
-                    DateTime f2;
-                    DateTime.TryParse(weekly1Time2MaskedTextBox.Text.Substring(8, 5), out f2);
+                    DateTime startTime;
+                    DateTime.TryParse(weekly1Time2MaskedTextBox.Text.Substring(0, 5), out startTime);
+                    DateTime endTime;
+                    DateTime.TryParse(weekly1Time2MaskedTextBox.Text.Substring(8, 5), out endTime);
 
                     arrSendByte[87] = Convert.ToByte(weekly1Limit2TextBox.Text);             /* weekly0[1].limit */
                     arrSendByte[88] = Convert.ToByte(weekly1Credit2TextBox.Text);          /* weekly0[1].credit */
-                    arrSendByte[89] = (byte)f1.Hour;
-                    arrSendByte[90] = (byte)f1.Minute;
-                    arrSendByte[91] = (byte)f2.Hour;
-                    arrSendByte[92] = (byte)f2.Minute;
+                    arrSendByte[89] = (byte)startTime.Hour;
+                    arrSendByte[90] = (byte)startTime.Minute;
+                    arrSendByte[91] = (byte)endTime.Hour;
+                    arrSendByte[92] = (byte)endTime.Minute;
                 }
 
                 arrSendByte[93] = Convert.ToByte(weekly1Valid3TextBox.Text);                 /* weekly0[2].valid */
                 if (arrSendByte[93] != 0)
                 {
-                    DateTime f1;
-                    DateTime.TryParse(weekly1Time3MaskedTextBox.Text.Substring(0, 5), out f1);
-                    DateTime f2;
-                    DateTime.TryParse(weekly1Time3MaskedTextBox.Text.Substring(8, 5), out f2);
+                    DateTime startTime;
+                    DateTime.TryParse(weekly1Time3MaskedTextBox.Text.Substring(0, 5), out startTime);
+                    DateTime endTime;
+                    DateTime.TryParse(weekly1Time3MaskedTextBox.Text.Substring(8, 5), out endTime);
 
                     arrSendByte[94] = Convert.ToByte(weekly1Limit3TextBox.Text);             /* weekly0[2].limit */
                     arrSendByte[95] = Convert.ToByte(weekly1Credit3TextBox.Text);          /* weekly0[2].credit */
-                    arrSendByte[96] = (byte)f1.Hour;
-                    arrSendByte[97] = (byte)f1.Minute;
-                    arrSendByte[98] = (byte)f2.Hour;
-                    arrSendByte[99] = (byte)f2.Minute;
+                    arrSendByte[96] = (byte)startTime.Hour;
+                    arrSendByte[97] = (byte)startTime.Minute;
+                    arrSendByte[98] = (byte)endTime.Hour;
+                    arrSendByte[99] = (byte)endTime.Minute;
                 }
 
                 arrSendByte[100] = Convert.ToByte(weekly1Valid4TextBox.Text);                /* weekly0[3].valid */
                 if (arrSendByte[100] != 0)
                 {
-                    DateTime f1;
-                    DateTime.TryParse(weekly1Time4MaskedTextBox.Text.Substring(0, 5), out f1);
-                    DateTime f2;
-                    DateTime.TryParse(weekly1Time4MaskedTextBox.Text.Substring(8, 5), out f2);
+                    DateTime startTime;
+                    DateTime.TryParse(weekly1Time4MaskedTextBox.Text.Substring(0, 5), out startTime);
+                    DateTime endTime;
+                    DateTime.TryParse(weekly1Time4MaskedTextBox.Text.Substring(8, 5), out endTime);
 
                     arrSendByte[101] = Convert.ToByte(weekly1Limit4TextBox.Text);            /* weekly0[3].limit */
                     arrSendByte[102] = Convert.ToByte(weekly1Credit4TextBox.Text);         /* weekly0[3].credit */
-                    arrSendByte[103] = (byte)f1.Hour;
-                    arrSendByte[104] = (byte)f1.Minute;
-                    arrSendByte[105] = (byte)f2.Hour;
-                    arrSendByte[106] = (byte)f2.Minute;
+                    arrSendByte[103] = (byte)startTime.Hour;
+                    arrSendByte[104] = (byte)startTime.Minute;
+                    arrSendByte[105] = (byte)endTime.Hour;
+                    arrSendByte[106] = (byte)endTime.Minute;
                 }
 
                 arrSendByte[107] = Convert.ToByte(weekly1Valid5TextBox.Text);                /* weekly0[4].valid */
                 if (arrSendByte[107] != 0)
                 {
-                    DateTime f1;
-                    DateTime.TryParse(weekly1Time5MaskedTextBox.Text.Substring(0, 5), out f1);
-                    DateTime f2;
-                    DateTime.TryParse(weekly1Time5MaskedTextBox.Text.Substring(8, 5), out f2);
+                    DateTime startTime;
+                    DateTime.TryParse(weekly1Time5MaskedTextBox.Text.Substring(0, 5), out startTime);
+                    DateTime endTime;
+                    DateTime.TryParse(weekly1Time5MaskedTextBox.Text.Substring(8, 5), out endTime);
 
                     arrSendByte[108] = Convert.ToByte(weekly1Limit5TextBox.Text);            /* weekly0[4].limit */
                     arrSendByte[109] = Convert.ToByte(weekly1Credit5TextBox.Text);         /* weekly0[4].credit */
-                    arrSendByte[110] = (byte)f1.Hour;
-                    arrSendByte[111] = (byte)f1.Minute;
-                    arrSendByte[112] = (byte)f2.Hour;
-                    arrSendByte[113] = (byte)f2.Minute;
+                    arrSendByte[110] = (byte)startTime.Hour;
+                    arrSendByte[111] = (byte)startTime.Minute;
+                    arrSendByte[112] = (byte)endTime.Hour;
+                    arrSendByte[113] = (byte)endTime.Minute;
                 }
 
                 arrSendByte[114] = Convert.ToByte(weekly1Valid6TextBox.Text);                /* weekly0[5].valid */
                 if (arrSendByte[114] != 0)
                 {
-                    DateTime f1;
-                    DateTime.TryParse(weekly1Time6MaskedTextBox.Text.Substring(0, 5), out f1);
-                    DateTime f2;
-                    DateTime.TryParse(weekly1Time6MaskedTextBox.Text.Substring(8, 5), out f2);
+                    DateTime startTime;
+                    DateTime.TryParse(weekly1Time6MaskedTextBox.Text.Substring(0, 5), out startTime);
+                    DateTime endTime;
+                    DateTime.TryParse(weekly1Time6MaskedTextBox.Text.Substring(8, 5), out endTime);
 
                     arrSendByte[115] = Convert.ToByte(weekly1Limit6TextBox.Text);            /* weekly0[5].limit */
                     arrSendByte[116] = Convert.ToByte(weekly1Credit6TextBox.Text);         /* weekly0[5].credit */
-                    arrSendByte[117] = (byte)f1.Hour;
-                    arrSendByte[118] = (byte)f1.Minute;
-                    arrSendByte[119] = (byte)f2.Hour;
-                    arrSendByte[120] = (byte)f2.Minute;
+                    arrSendByte[117] = (byte)startTime.Hour;
+                    arrSendByte[118] = (byte)startTime.Minute;
+                    arrSendByte[119] = (byte)endTime.Hour;
+                    arrSendByte[120] = (byte)endTime.Minute;
                 }
 
                 arrSendByte[121] = Convert.ToByte(weekly1Valid7TextBox.Text);                /* weekly0[6].valid */
                 if (arrSendByte[121] != 0)
                 {
-                    DateTime f1;
-                    DateTime.TryParse(weekly1Time7MaskedTextBox.Text.Substring(0, 5), out f1);
-                    DateTime f2;
-                    DateTime.TryParse(weekly1Time7MaskedTextBox.Text.Substring(8, 5), out f2);
+                    DateTime startTime;
+                    DateTime.TryParse(weekly1Time7MaskedTextBox.Text.Substring(0, 5), out startTime);
+                    DateTime endTime;
+                    DateTime.TryParse(weekly1Time7MaskedTextBox.Text.Substring(8, 5), out endTime);
 
                     arrSendByte[122] = Convert.ToByte(weekly1Limit7TextBox.Text);            /* weekly0[6].limit */
                     arrSendByte[123] = Convert.ToByte(weekly1Credit7TextBox.Text);         /* weekly0[6].credit */
-                    arrSendByte[124] = (byte)f1.Hour;
-                    arrSendByte[125] = (byte)f1.Minute;
-                    arrSendByte[126] = (byte)f2.Hour;
-                    arrSendByte[127] = (byte)f2.Minute;
+                    arrSendByte[124] = (byte)startTime.Hour;
+                    arrSendByte[125] = (byte)startTime.Minute;
+                    arrSendByte[126] = (byte)endTime.Hour;
+                    arrSendByte[127] = (byte)endTime.Minute;
                 }
             }
 
@@ -317,113 +317,113 @@ namespace ACCESS_TEST
                 arrSendByte[129] = Convert.ToByte(weekly2Valid1TextBox.Text);                /* weekly1[0].valid */
                 if (arrSendByte[129] != 0)
                 {
-                    DateTime f1;
-                    DateTime.TryParse(weekly2Time1MaskedTextBox.Text.Substring(0, 5), out f1);
-                    DateTime f2;
-                    DateTime.TryParse(weekly2Time1MaskedTextBox.Text.Substring(8, 5), out f2);
+                    DateTime startTime;
+                    DateTime.TryParse(weekly2Time1MaskedTextBox.Text.Substring(0, 5), out startTime);
+                    DateTime endTime;
+                    DateTime.TryParse(weekly2Time1MaskedTextBox.Text.Substring(8, 5), out endTime);
 
                     arrSendByte[130] = Convert.ToByte(weekly2Limit1TextBox.Text);            /* weekly1[0].limit */
                     arrSendByte[131] = Convert.ToByte(weekly2Credit1TextBox.Text);         /* weekly1[0].credit */
-                    arrSendByte[132] = (byte)f1.Hour;
-                    arrSendByte[133] = (byte)f1.Minute;
-                    arrSendByte[134] = (byte)f2.Hour;
-                    arrSendByte[135] = (byte)f2.Minute;
+                    arrSendByte[132] = (byte)startTime.Hour;
+                    arrSendByte[133] = (byte)startTime.Minute;
+                    arrSendByte[134] = (byte)endTime.Hour;
+                    arrSendByte[135] = (byte)endTime.Minute;
                 }
 
                 arrSendByte[136] = Convert.ToByte(weekly2Valid2TextBox.Text);                /* weekly1[1].valid */
                 if (arrSendByte[136] != 0)
                 {
-                    DateTime f1;
-                    DateTime.TryParse(weekly2Time2MaskedTextBox.Text.Substring(0, 5), out f1);
-                    DateTime f2;
-                    DateTime.TryParse(weekly2Time2MaskedTextBox.Text.Substring(8, 5), out f2);
+                    DateTime startTime;
+                    DateTime.TryParse(weekly2Time2MaskedTextBox.Text.Substring(0, 5), out startTime);
+                    DateTime endTime;
+                    DateTime.TryParse(weekly2Time2MaskedTextBox.Text.Substring(8, 5), out endTime);
 
                     arrSendByte[137] = Convert.ToByte(weekly2Limit2TextBox.Text);            /* weekly1[1].limit */
                     arrSendByte[138] = Convert.ToByte(weekly2Credit2TextBox.Text);         /* weekly1[1].credit */
-                    arrSendByte[139] = (byte)f1.Hour;
-                    arrSendByte[140] = (byte)f1.Minute;
-                    arrSendByte[141] = (byte)f2.Hour;
-                    arrSendByte[142] = (byte)f2.Minute;
+                    arrSendByte[139] = (byte)startTime.Hour;
+                    arrSendByte[140] = (byte)startTime.Minute;
+                    arrSendByte[141] = (byte)endTime.Hour;
+                    arrSendByte[142] = (byte)endTime.Minute;
                 }
 
                 arrSendByte[143] = Convert.ToByte(weekly2Valid3TextBox.Text);                /* weekly1[2].valid */
                 if (arrSendByte[143] != 0)
                 {
-                    DateTime f1;
-                    DateTime.TryParse(weekly2Time3MaskedTextBox.Text.Substring(0, 5), out f1);
-                    DateTime f2;
-                    DateTime.TryParse(weekly2Time3MaskedTextBox.Text.Substring(8, 5), out f2);
+                    DateTime startTime;
+                    DateTime.TryParse(weekly2Time3MaskedTextBox.Text.Substring(0, 5), out startTime);
+                    DateTime endTime;
+                    DateTime.TryParse(weekly2Time3MaskedTextBox.Text.Substring(8, 5), out endTime);
 
                     arrSendByte[144] = Convert.ToByte(weekly2Limit3TextBox.Text);            /* weekly1[2].limit */
                     arrSendByte[145] = Convert.ToByte(weekly2Credit3TextBox.Text);         /* weekly1[2].credit */
-                    arrSendByte[146] = (byte)f1.Hour;
-                    arrSendByte[147] = (byte)f1.Minute;
-                    arrSendByte[148] = (byte)f2.Hour;
-                    arrSendByte[149] = (byte)f2.Minute;
+                    arrSendByte[146] = (byte)startTime.Hour;
+                    arrSendByte[147] = (byte)startTime.Minute;
+                    arrSendByte[148] = (byte)endTime.Hour;
+                    arrSendByte[149] = (byte)endTime.Minute;
                 }
 
                 arrSendByte[150] = Convert.ToByte(weekly2Valid4TextBox.Text);                /* weekly1[3].valid */
                 if (arrSendByte[150] != 0)
                 {
-                    DateTime f1;
-                    DateTime.TryParse(weekly2Time4MaskedTextBox.Text.Substring(0, 5), out f1);
-                    DateTime f2;
-                    DateTime.TryParse(weekly2Time4MaskedTextBox.Text.Substring(8, 5), out f2);
+                    DateTime startTime;
+                    DateTime.TryParse(weekly2Time4MaskedTextBox.Text.Substring(0, 5), out startTime);
+                    DateTime endTime;
+                    DateTime.TryParse(weekly2Time4MaskedTextBox.Text.Substring(8, 5), out endTime);
 
                     arrSendByte[151] = Convert.ToByte(weekly2Limit4TextBox.Text);            /* weekly1[3].limit */
                     arrSendByte[152] = Convert.ToByte(weekly2Credit4TextBox.Text);         /* weekly1[3].credit */
-                    arrSendByte[153] = (byte)f1.Hour;
-                    arrSendByte[154] = (byte)f1.Minute;
-                    arrSendByte[155] = (byte)f2.Hour;
-                    arrSendByte[156] = (byte)f2.Minute;
+                    arrSendByte[153] = (byte)startTime.Hour;
+                    arrSendByte[154] = (byte)startTime.Minute;
+                    arrSendByte[155] = (byte)endTime.Hour;
+                    arrSendByte[156] = (byte)endTime.Minute;
                 }
 
                 arrSendByte[157] = Convert.ToByte(weekly2Valid5TextBox.Text);                /* weekly1[4].valid */
                 if (arrSendByte[157] != 0)
                 {
-                    DateTime f1;
-                    DateTime.TryParse(weekly2Time5MaskedTextBox.Text.Substring(0, 5), out f1);
-                    DateTime f2;
-                    DateTime.TryParse(weekly2Time5MaskedTextBox.Text.Substring(8, 5), out f2);
+                    DateTime startTime;
+                    DateTime.TryParse(weekly2Time5MaskedTextBox.Text.Substring(0, 5), out startTime);
+                    DateTime endTime;
+                    DateTime.TryParse(weekly2Time5MaskedTextBox.Text.Substring(8, 5), out endTime);
 
                     arrSendByte[158] = Convert.ToByte(weekly2Limit5TextBox.Text);            /* weekly1[4].limit */
                     arrSendByte[159] = Convert.ToByte(weekly2Credit5TextBox.Text);         /* weekly1[4].credit */
-                    arrSendByte[160] = (byte)f1.Hour;
-                    arrSendByte[161] = (byte)f1.Minute;
-                    arrSendByte[162] = (byte)f2.Hour;
-                    arrSendByte[163] = (byte)f2.Minute;
+                    arrSendByte[160] = (byte)startTime.Hour;
+                    arrSendByte[161] = (byte)startTime.Minute;
+                    arrSendByte[162] = (byte)endTime.Hour;
+                    arrSendByte[163] = (byte)endTime.Minute;
                 }
 
                 arrSendByte[164] = Convert.ToByte(weekly2Valid6TextBox.Text);                /* weekly1[5].valid */
                 if (arrSendByte[164] != 0)
                 {
-                    DateTime f1;
-                    DateTime.TryParse(weekly2Time6MaskedTextBox.Text.Substring(0, 5), out f1);
-                    DateTime f2;
-                    DateTime.TryParse(weekly2Time6MaskedTextBox.Text.Substring(8, 5), out f2);
+                    DateTime startTime;
+                    DateTime.TryParse(weekly2Time6MaskedTextBox.Text.Substring(0, 5), out startTime);
+                    DateTime endTime;
+                    DateTime.TryParse(weekly2Time6MaskedTextBox.Text.Substring(8, 5), out endTime);
 
                     arrSendByte[165] = Convert.ToByte(weekly2Limit6TextBox.Text);            /* weekly1[5].limit */
                     arrSendByte[166] = Convert.ToByte(weekly2Credit6TextBox.Text);         /* weekly1[5].credit */
-                    arrSendByte[167] = (byte)f1.Hour;
-                    arrSendByte[168] = (byte)f1.Minute;
-                    arrSendByte[169] = (byte)f2.Hour;
-                    arrSendByte[170] = (byte)f2.Minute;
+                    arrSendByte[167] = (byte)startTime.Hour;
+                    arrSendByte[168] = (byte)startTime.Minute;
+                    arrSendByte[169] = (byte)endTime.Hour;
+                    arrSendByte[170] = (byte)endTime.Minute;
                 }
 
                 arrSendByte[171] = Convert.ToByte(weekly2Valid7TextBox.Text);                /* weekly1[6].valid */
                 if (arrSendByte[171] != 0)
                 {
-                    DateTime f1;
-                    DateTime.TryParse(weekly2Time7MaskedTextBox.Text.Substring(0, 5), out f1);
-                    DateTime f2;
-                    DateTime.TryParse(weekly2Time7MaskedTextBox.Text.Substring(8, 5), out f2);
+                    DateTime startTime;
+                    DateTime.TryParse(weekly2Time7MaskedTextBox.Text.Substring(0, 5), out startTime);
+                    DateTime endTime;
+                    DateTime.TryParse(weekly2Time7MaskedTextBox.Text.Substring(8, 5), out endTime);
 
                     arrSendByte[172] = Convert.ToByte(weekly2Limit7TextBox.Text);            /* weekly1[6].limit */
                     arrSendByte[173] = Convert.ToByte(weekly2Credit7TextBox.Text);         /* weekly1[6].credit */
-                    arrSendByte[174] = (byte)f1.Hour;
-                    arrSendByte[175] = (byte)f1.Minute;
-                    arrSendByte[176] = (byte)f2.Hour;
-                    arrSendByte[177] = (byte)f2.Minute;
+                    arrSendByte[174] = (byte)startTime.Hour;
+                    arrSendByte[175] = (byte)startTime.Minute;
+                    arrSendByte[176] = (byte)endTime.Hour;
+                    arrSendByte[177] = (byte)endTime.Minute;
                 }
             }
 
@@ -434,113 +434,113 @@ namespace ACCESS_TEST
                 arrSendByte[179] = Convert.ToByte(weekly3Valid1TextBox.Text);                /* weekly2[0].valid */
                 if (arrSendByte[179] != 0)
                 {
-                    DateTime f1;
-                    DateTime.TryParse(weekly3Time1MaskedTextBox.Text.Substring(0, 5), out f1);
-                    DateTime f2;
-                    DateTime.TryParse(weekly3Time1MaskedTextBox.Text.Substring(8, 5), out f2);
+                    DateTime startTime;
+                    DateTime.TryParse(weekly3Time1MaskedTextBox.Text.Substring(0, 5), out startTime);
+                    DateTime endTime;
+                    DateTime.TryParse(weekly3Time1MaskedTextBox.Text.Substring(8, 5), out endTime);
 
                     arrSendByte[180] = Convert.ToByte(weekly3Limit1TextBox.Text);            /* weekly2[0].limit */
                     arrSendByte[181] = Convert.ToByte(weekly3Credit1TextBox.Text);         /* weekly2[0].credit */
-                    arrSendByte[182] = (byte)f1.Hour;
-                    arrSendByte[183] = (byte)f1.Minute;
-                    arrSendByte[184] = (byte)f2.Hour;
-                    arrSendByte[185] = (byte)f2.Minute;
+                    arrSendByte[182] = (byte)startTime.Hour;
+                    arrSendByte[183] = (byte)startTime.Minute;
+                    arrSendByte[184] = (byte)endTime.Hour;
+                    arrSendByte[185] = (byte)endTime.Minute;
                 }
 
                 arrSendByte[186] = Convert.ToByte(weekly3Valid2TextBox.Text);                /* weekly2[1].valid */
                 if (arrSendByte[186] != 0)
                 {
-                    DateTime f1;
-                    DateTime.TryParse(weekly3Time2MaskedTextBox.Text.Substring(0, 5), out f1);
-                    DateTime f2;
-                    DateTime.TryParse(weekly3Time2MaskedTextBox.Text.Substring(8, 5), out f2);
+                    DateTime startTime;
+                    DateTime.TryParse(weekly3Time2MaskedTextBox.Text.Substring(0, 5), out startTime);
+                    DateTime endTime;
+                    DateTime.TryParse(weekly3Time2MaskedTextBox.Text.Substring(8, 5), out endTime);
 
                     arrSendByte[187] = Convert.ToByte(weekly3Limit2TextBox.Text);            /* weekly2[1].limit */
                     arrSendByte[188] = Convert.ToByte(weekly3Credit2TextBox.Text);         /* weekly2[1].credit */
-                    arrSendByte[189] = (byte)f1.Hour;
-                    arrSendByte[190] = (byte)f1.Minute;
-                    arrSendByte[191] = (byte)f2.Hour;
-                    arrSendByte[192] = (byte)f2.Minute;
+                    arrSendByte[189] = (byte)startTime.Hour;
+                    arrSendByte[190] = (byte)startTime.Minute;
+                    arrSendByte[191] = (byte)endTime.Hour;
+                    arrSendByte[192] = (byte)endTime.Minute;
                 }
 
                 arrSendByte[193] = Convert.ToByte(weekly3Valid3TextBox.Text);                /* weekly2[2].valid */
                 if (arrSendByte[193] != 0)
                 {
-                    DateTime f1;
-                    DateTime.TryParse(weekly3Time3MaskedTextBox.Text.Substring(0, 5), out f1);
-                    DateTime f2;
-                    DateTime.TryParse(weekly3Time3MaskedTextBox.Text.Substring(8, 5), out f2);
+                    DateTime startTime;
+                    DateTime.TryParse(weekly3Time3MaskedTextBox.Text.Substring(0, 5), out startTime);
+                    DateTime endTime;
+                    DateTime.TryParse(weekly3Time3MaskedTextBox.Text.Substring(8, 5), out endTime);
 
                     arrSendByte[194] = Convert.ToByte(weekly3Limit3TextBox.Text);            /* weekly2[2].limit */
                     arrSendByte[195] = Convert.ToByte(weekly3Credit3TextBox.Text);         /* weekly2[2].credit */
-                    arrSendByte[196] = (byte)f1.Hour;
-                    arrSendByte[197] = (byte)f1.Minute;
-                    arrSendByte[198] = (byte)f2.Hour;
-                    arrSendByte[199] = (byte)f2.Minute;
+                    arrSendByte[196] = (byte)startTime.Hour;
+                    arrSendByte[197] = (byte)startTime.Minute;
+                    arrSendByte[198] = (byte)endTime.Hour;
+                    arrSendByte[199] = (byte)endTime.Minute;
                 }
 
                 arrSendByte[200] = Convert.ToByte(weekly3Valid4TextBox.Text);                /* weekly2[3].valid */
                 if (arrSendByte[200] != 0)
                 {
-                    DateTime f1;
-                    DateTime.TryParse(weekly3Time4MaskedTextBox.Text.Substring(0, 5), out f1);
-                    DateTime f2;
-                    DateTime.TryParse(weekly3Time4MaskedTextBox.Text.Substring(8, 5), out f2);
+                    DateTime startTime;
+                    DateTime.TryParse(weekly3Time4MaskedTextBox.Text.Substring(0, 5), out startTime);
+                    DateTime endTime;
+                    DateTime.TryParse(weekly3Time4MaskedTextBox.Text.Substring(8, 5), out endTime);
 
                     arrSendByte[201] = Convert.ToByte(weekly3Limit4TextBox.Text);            /* weekly2[3].limit */
                     arrSendByte[202] = Convert.ToByte(weekly3Credit4TextBox.Text);         /* weekly2[3].credit */
-                    arrSendByte[203] = (byte)f1.Hour;
-                    arrSendByte[204] = (byte)f1.Minute;
-                    arrSendByte[205] = (byte)f2.Hour;
-                    arrSendByte[206] = (byte)f2.Minute;
+                    arrSendByte[203] = (byte)startTime.Hour;
+                    arrSendByte[204] = (byte)startTime.Minute;
+                    arrSendByte[205] = (byte)endTime.Hour;
+                    arrSendByte[206] = (byte)endTime.Minute;
                 }
 
                 arrSendByte[207] = Convert.ToByte(weekly3Valid5TextBox.Text);                /* weekly2[4].valid */
                 if (arrSendByte[207] != 0)
                 {
-                    DateTime f1;
-                    DateTime.TryParse(weekly3Time5MaskedTextBox.Text.Substring(0, 5), out f1);
-                    DateTime f2;
-                    DateTime.TryParse(weekly3Time5MaskedTextBox.Text.Substring(8, 5), out f2);
+                    DateTime startTime;
+                    DateTime.TryParse(weekly3Time5MaskedTextBox.Text.Substring(0, 5), out startTime);
+                    DateTime endTime;
+                    DateTime.TryParse(weekly3Time5MaskedTextBox.Text.Substring(8, 5), out endTime);
 
                     arrSendByte[208] = Convert.ToByte(weekly3Limit5TextBox.Text);            /* weekly2[4].limit */
                     arrSendByte[209] = Convert.ToByte(weekly3Credit5TextBox.Text);         /* weekly2[4].credit */
-                    arrSendByte[210] = (byte)f1.Hour;
-                    arrSendByte[211] = (byte)f1.Minute;
-                    arrSendByte[212] = (byte)f2.Hour;
-                    arrSendByte[213] = (byte)f2.Minute;
+                    arrSendByte[210] = (byte)startTime.Hour;
+                    arrSendByte[211] = (byte)startTime.Minute;
+                    arrSendByte[212] = (byte)endTime.Hour;
+                    arrSendByte[213] = (byte)endTime.Minute;
                 }
 
                 arrSendByte[214] = Convert.ToByte(weekly3Valid6TextBox.Text);                /* weekly2[5].valid */
                 if (arrSendByte[214] != 0)
                 {
-                    DateTime f1;
-                    DateTime.TryParse(weekly3Time6MaskedTextBox.Text.Substring(0, 5), out f1);
-                    DateTime f2;
-                    DateTime.TryParse(weekly3Time6MaskedTextBox.Text.Substring(8, 5), out f2);
+                    DateTime startTime;
+                    DateTime.TryParse(weekly3Time6MaskedTextBox.Text.Substring(0, 5), out startTime);
+                    DateTime endTime;
+                    DateTime.TryParse(weekly3Time6MaskedTextBox.Text.Substring(8, 5), out endTime);
 
                     arrSendByte[215] = Convert.ToByte(weekly3Limit6TextBox.Text);            /* weekly2[5].limit */
                     arrSendByte[216] = Convert.ToByte(weekly3Credit6TextBox.Text);         /* weekly2[5].credit */
-                    arrSendByte[217] = (byte)f1.Hour;
-                    arrSendByte[218] = (byte)f1.Minute;
-                    arrSendByte[219] = (byte)f2.Hour;
-                    arrSendByte[220] = (byte)f2.Minute;
+                    arrSendByte[217] = (byte)startTime.Hour;
+                    arrSendByte[218] = (byte)startTime.Minute;
+                    arrSendByte[219] = (byte)endTime.Hour;
+                    arrSendByte[220] = (byte)endTime.Minute;
                 }
 
                 arrSendByte[221] = Convert.ToByte(weekly3Valid7TextBox.Text);                /* weekly2[6].valid */
                 if (arrSendByte[221] != 0)
                 {
-                    DateTime f1;
-                    DateTime.TryParse(weekly3Time7MaskedTextBox.Text.Substring(0, 5), out f1);
-                    DateTime f2;
-                    DateTime.TryParse(weekly3Time7MaskedTextBox.Text.Substring(8, 5), out f2);
+                    DateTime startTime;
+                    DateTime.TryParse(weekly3Time7MaskedTextBox.Text.Substring(0, 5), out startTime);
+                    DateTime endTime;
+                    DateTime.TryParse(weekly3Time7MaskedTextBox.Text.Substring(8, 5), out endTime);
 
                     arrSendByte[222] = Convert.ToByte(weekly3Limit7TextBox.Text);            /* weekly2[6].limit*/
                     arrSendByte[223] = Convert.ToByte(weekly3Credit7TextBox.Text);         /* weekly2[6].credit */
-                    arrSendByte[224] = (byte)f1.Hour;
-                    arrSendByte[225] = (byte)f1.Minute;
-                    arrSendByte[226] = (byte)f2.Hour;
-                    arrSendByte[227] = (byte)f2.Minute;
+                    arrSendByte[224] = (byte)startTime.Hour;
+                    arrSendByte[225] = (byte)startTime.Minute;
+                    arrSendByte[226] = (byte)endTime.Hour;
+                    arrSendByte[227] = (byte)endTime.Minute;
                 }
             }
 
