@@ -43,7 +43,7 @@ namespace ACCESS_TEST
                         {
                             // The reply must carry command 0xD5 with a declared length of 236, and
                             // at least that many bytes must have arrived, so every offset read
-                            // below (highest is index + 231 = 236 for the monthly bitmap) stays
+                            // below (highest is index + 230 = 235 for the monthly bitmap) stays
                             // within the received bytes.
                             if (recv_data[4] == 0xD5 && recv_data[5] == 236 && recv_bytes >= recv_data[5])
                             {

@@ -7,8 +7,8 @@ using Xunit;
 namespace ACCESS_TEST.Tests
 {
     /// <summary>
-    /// The TCP jobs of the main window and its dialogs (JOBS.md 2-9, 19-23), each run through the
-    /// program's own buttons against the stand-in panel.
+    /// The TCP jobs of the main window and its dialogs, each run through the program's own buttons
+    /// against the stand-in panel.
     /// </summary>
     public class TcpJobTests
     {
