@@ -82,16 +82,11 @@ namespace ACCESS_TEST
 								outBytes[34] = Convert.ToByte(dateLimitTextBox.Text);
 								outBytes[35] = Convert.ToByte(dateCreditTextBox.Text);
 
-								// The masked text is read as two fixed-width 8-character dates at
-								// positions 0 and 11, with 3 separator characters between them. A
-								// mask with a different layout needs both offsets changed.
 								DateTime startDate;
 								DateTime endDate;
-								// Both dates are day first, as the mask shows them. One that is
-								// incomplete or does not parse gets a message and nothing is sent.
-								if (!dateMaskedTextBox.MaskCompleted ||
-										!DateTime.TryParseExact(dateMaskedTextBox.Text.Substring(0, 8), "dd.MM.yy", CultureInfo.InvariantCulture, DateTimeStyles.None, out startDate) ||
-										!DateTime.TryParseExact(dateMaskedTextBox.Text.Substring(11, 8), "dd.MM.yy", CultureInfo.InvariantCulture, DateTimeStyles.None, out endDate))
+								// A date range that is incomplete or does not parse gets a message and
+								// nothing is sent.
+								if (!TryParseDateMask(out startDate, out endDate))
 								{
 										MessageBox.Show("Please Enter A Valid DateTime!");
 										return;
@@ -739,6 +734,20 @@ namespace ACCESS_TEST
 						}
 						else
 								MessageBox.Show("Receive timeout!");
+				}
+
+				/// <summary>
+				/// Reads dateMaskedTextBox as two fixed-width 8-character dates at positions 0 and 11,
+				/// with 3 separator characters between them, both day first as the mask shows them. A
+				/// mask with a different layout needs both offsets changed. False when the mask is
+				/// incomplete or either date does not parse. Used by setGroup and setGroupTimer.
+				/// </summary>
+				private bool TryParseDateMask(out DateTime startDate, out DateTime endDate)
+				{
+						startDate = endDate = DateTime.MinValue;
+						return dateMaskedTextBox.MaskCompleted &&
+								DateTime.TryParseExact(dateMaskedTextBox.Text.Substring(0, 8), "dd.MM.yy", CultureInfo.InvariantCulture, DateTimeStyles.None, out startDate) &&
+								DateTime.TryParseExact(dateMaskedTextBox.Text.Substring(11, 8), "dd.MM.yy", CultureInfo.InvariantCulture, DateTimeStyles.None, out endDate);
 				}
 
 				/// <summary>

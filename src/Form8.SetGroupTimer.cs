@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
 
@@ -79,13 +78,10 @@ namespace ACCESS_TEST
                 arrSendByte[35] = Convert.ToByte(dateCreditTextBox.Text);                      /* credit */
 
                 DateTime startDate;
-                // The mask text must hold the first date in characters 0 to 7 and the second in 11
-                // to 18. Both dates are day first, as the mask shows them; one that is incomplete
-                // or does not parse gets a message and nothing is sent.
+                // The mask is read as setGroup reads it (TryParseDateMask); a date range that is
+                // incomplete or does not parse gets a message and nothing is sent.
                 DateTime endDate;
-                if (!dateMaskedTextBox.MaskCompleted ||
-                    !DateTime.TryParseExact(dateMaskedTextBox.Text.Substring(0, 8), "dd.MM.yy", CultureInfo.InvariantCulture, DateTimeStyles.None, out startDate) ||
-                    !DateTime.TryParseExact(dateMaskedTextBox.Text.Substring(11, 8), "dd.MM.yy", CultureInfo.InvariantCulture, DateTimeStyles.None, out endDate))
+                if (!TryParseDateMask(out startDate, out endDate))
                 {
                     MessageBox.Show("Please Enter A Valid DateTime!");
                     return;
